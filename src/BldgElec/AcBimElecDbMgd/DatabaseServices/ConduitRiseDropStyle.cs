@@ -1,0 +1,30 @@
+using System;
+using System.Runtime.CompilerServices;
+using System.Runtime.InteropServices;
+using Autodesk.AutoCAD.Colors;
+using Autodesk.AutoCAD.DatabaseServices;
+using Autodesk.AutoCAD.Runtime;
+using Autodesk.AutoCAD.ApplicationServices;
+using Autodesk.Aec.Building.DatabaseServices;
+using Autodesk.Aec.Building;
+using static Autodesk.Aec.Building.Elec.DatabaseServices.AECBElecMgdObjectImpWrapper;
+using static Autodesk.Aec.Building.Elec.DatabaseServices.AECBElecMgdWrapperFunctions;
+
+namespace Autodesk.Aec.Building.Elec.DatabaseServices
+{
+  [Wrapper("AecbDbConduitRiseDropStyle")]
+  public sealed class ConduitRiseDropStyle : MultiViewPartBaseDefinition
+  {
+    internal unsafe AecbDbConduitRiseDropStyle* GetImpObj()
+    {
+      void* ptr = UnmanagedObject.ToPointer();
+      GC.KeepAlive(this);
+      return (AecbDbConduitRiseDropStyle*) ptr;
+    }
+
+    protected internal ConduitRiseDropStyle(IntPtr unmanagedPointer, [MarshalAs(UnmanagedType.U1)] bool autoDelete)
+      : base(unmanagedPointer, autoDelete)
+    {
+    }
+  }
+}

@@ -1,0 +1,34 @@
+using System;
+using System.Runtime.CompilerServices;
+using System.Runtime.InteropServices;
+using Autodesk.AutoCAD.Colors;
+using Autodesk.AutoCAD.DatabaseServices;
+using Autodesk.AutoCAD.EditorInput;
+using Autodesk.AutoCAD.Geometry;
+using Autodesk.AutoCAD.Runtime;
+using Autodesk.AutoCAD.ApplicationServices;
+using Autodesk.Aec.Building.DatabaseServices;
+using Autodesk.Aec.Building;
+using static Autodesk.Aec.Building.Elec.DatabaseServices.AECBElecMgdObjectImpWrapper;
+using static Autodesk.Aec.Building.Elec.DatabaseServices.AECBElecMgdWrapperFunctions;
+
+namespace Autodesk.Aec.Building.Elec.DatabaseServices
+{
+  [Wrapper("AecbDictConduitRiseDropStyle")]
+  public sealed class DictionaryConduitRiseDropStyle : Autodesk.Aec.DatabaseServices.Dictionary
+  {
+    internal unsafe AecbDictConduitRiseDropStyle* GetImpObj()
+    {
+      void* ptr = UnmanagedObject.ToPointer();
+      GC.KeepAlive(this);
+      return (AecbDictConduitRiseDropStyle*) ptr;
+    }
+
+    protected internal DictionaryConduitRiseDropStyle(
+      IntPtr unmanagedPointer,
+      [MarshalAs(UnmanagedType.U1)] bool autoDelete)
+      : base(unmanagedPointer, autoDelete)
+    {
+    }
+  }
+}

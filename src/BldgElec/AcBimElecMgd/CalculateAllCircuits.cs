@@ -1,0 +1,157 @@
+using System;
+using System.ComponentModel;
+using System.Runtime.CompilerServices;
+using System.Runtime.InteropServices;
+using Autodesk.AutoCAD.Colors;
+using Autodesk.AutoCAD.DatabaseServices;
+using Autodesk.AutoCAD.Runtime;
+using Autodesk.AutoCAD.Geometry;
+using Autodesk.Aec.Building.DatabaseServices;
+using Autodesk.Aec.Building;
+using Autodesk.Aec.Building.Elec.DatabaseServices;
+using Autodesk.Aec.Building.Configuration;
+using static Autodesk.Aec.Building.Elec.AecbMgdElecWrapperFunctions;
+
+namespace Autodesk.Aec.Building.Elec
+{
+  [Wrapper("AecbCalcAllCircuits")]
+  public partial class CalculateAllCircuits : DisposableWrapper
+  {
+    internal unsafe AecbCalcAllCircuits* GetImpObj()
+    {
+      void* ptr = UnmanagedObject.ToPointer();
+      GC.KeepAlive(this);
+      return (AecbCalcAllCircuits*) ptr;
+    }
+
+    internal static CalculateAllCircuits Create(IntPtr unmanagedPointer, [MarshalAs(UnmanagedType.U1)] bool autoDelete)
+    {
+      return new CalculateAllCircuits(unmanagedPointer, autoDelete);
+    }
+
+    protected internal CalculateAllCircuits(IntPtr unmanagedPointer, [MarshalAs(UnmanagedType.U1)] bool autoDelete)
+      : base(unmanagedPointer, autoDelete)
+    {
+    }
+
+    [Category("Miscellaneous")]
+    public unsafe int CircuitCount
+    {
+      get
+      {
+        int circuitCount = *(int*) GetImpObj();
+        GC.KeepAlive(this);
+        return circuitCount;
+      }
+    }
+
+    /// <summary>
+    /// This method returns all ObjectIds of circuits which are connected to the panel
+    /// </summary>
+    public ObjectIdCollection GetAllSubCircuitIds(AbstractPanel parentPanel)
+    {
+      return GetAllSubCircuitIds(parentPanel, false);
+    }
+
+    /// <summary>
+    /// This method returns all ObjectIds of circuits which are connected to the circuit
+    /// </summary>
+    public ObjectIdCollection GetAllSubCircuitIds(ObjectId parentCircuitId)
+    {
+      return GetAllSubCircuitIds(parentCircuitId, false);
+    }
+
+    /// <summary>
+    /// This method returns all circuits which are connected to the circuit 
+    /// </summary>
+    public AbstractPanel[] GetAllSubCircuits(ObjectId parentCircuitId)
+    {
+      return GetAllSubCircuits(parentCircuitId, false);
+    }
+
+    /// <summary>
+    /// This method returns all circuits which are connected to the panel 
+    /// </summary>
+    public AbstractPanel[] GetAllSubCircuits(AbstractPanel parentPanel)
+    {
+      return GetAllSubCircuits(parentPanel, false);
+    }
+
+    /// <summary>
+    /// This function checks whether the childPannel is connected to the parentPanel
+    /// </summary>
+    /// <param name="parentPanel">Abstract panel as parent</param>
+    /// <param name="childPanel">Abstract panel as child</param>
+    /// <param name="direct">Parent panel connected directly or over sub panel</param>
+    /// <returns>true if child panel is connected with the parent panel.</returns>
+    [return: MarshalAs(UnmanagedType.U1)]
+    public unsafe bool IsSubPanel(AbstractPanel parentPanel, AbstractPanel childPanel, [MarshalAs(UnmanagedType.U1)] bool direct)
+    {
+      AecbCalcAllCircuits* unmanagedPointer = GetImpObj();
+      AecbElecAbstractPanel* ImpObj1 = childPanel.GetImpObj();
+      AecbElecAbstractPanel* ImpObj2 = parentPanel.GetImpObj();
+      byte flag = AECBElecMgdAecbCalcAllCircuitsIsSubPanel(unmanagedPointer, ImpObj2, ImpObj1, direct);
+      GC.KeepAlive(this);
+      return flag > (byte) 0;
+    }
+
+    /// <summary>
+    /// This Method returns CircuitDataValue of this Panel
+    /// </summary>
+    public unsafe CircuitDataValue GetDemandLoad(AbstractPanel abstractPanel)
+    {
+      AecbCalcAllCircuits* impObj = GetImpObj();
+      AecbElecAbstractPanel* ImpObj = abstractPanel.GetImpObj();
+      AecbCircuitDataValue* demandLoad = AECBElecMgdAecbCalcAllCircuitsGetDemandLoad(impObj, ImpObj);
+      if (demandLoad == null)
+      {
+        GC.KeepAlive(this);
+        return (CircuitDataValue) null;
+      }
+      IntPtr unmanagedPointer = new IntPtr((void*) demandLoad);
+      CircuitDataValue circuitDataValue = new CircuitDataValue(unmanagedPointer, false);
+      GC.KeepAlive(this);
+      return circuitDataValue;
+    }
+
+    /// <summary>
+    /// This method returns the PanelProperties for the given panel
+    /// </summary>
+    public unsafe PanelProperties GetPanelProperties(AbstractPanel abstractPanel)
+    {
+      PanelProperties panelProperties = new PanelProperties();
+      AecbCalcAllCircuits* impObj = GetImpObj();
+      AecbElecAbstractPanel* ImpObj = abstractPanel.GetImpObj();
+      AecbElecPanelProperties* panelProperties1 = panelProperties.GetImpObj();
+      if ((int) AECBElecMgdAecbCalcAllCircuitsGetPanelProperties(impObj, ImpObj, panelProperties1) == (int) (byte) 0)
+        throw new System.Exception("Key not found!");
+      GC.KeepAlive(this);
+      return panelProperties;
+    }
+
+    /// <summary>
+    /// This method returns the PanelProperties for the given panel
+    /// </summary>
+    public unsafe PanelProperties GetPanelProperties(Panel panel)
+    {
+      PanelProperties panelProperties = new PanelProperties();
+      AecbCalcAllCircuits* impObj = GetImpObj();
+      AecbElecPanelProperties* panelProperties1 = panelProperties.GetImpObj();
+      if ((int) AECBElecMgdAecbCalcAllCircuitsGetPanelProperties(panel.GetImpObj(), panelProperties1) == (int) (byte) 0)
+        throw new System.Exception("Key not found!");
+      GC.KeepAlive(this);
+      return panelProperties;
+    }
+
+    protected override unsafe void DeleteUnmanagedObject()
+    {
+      AecbCalcAllCircuits* impObj = GetImpObj();
+      if ((IntPtr) impObj != IntPtr.Zero)
+      {
+        AECBElecMgdAecbCalcAllCircuitsDtor(impObj);
+        delete((void*) impObj, 624UL);
+      }
+      GC.KeepAlive(this);
+    }
+  }
+}

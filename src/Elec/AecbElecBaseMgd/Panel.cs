@@ -1,0 +1,153 @@
+using System;
+using System.ComponentModel;
+using Autodesk.Aec.Building;
+using Autodesk.Aec.Building.DatabaseServices;
+using Autodesk.AutoCAD.ApplicationServices;
+using Autodesk.AutoCAD.DatabaseServices;
+using Autodesk.AutoCAD.Geometry;
+using Autodesk.AutoCAD.Runtime;
+
+namespace Autodesk.Aec.Building.Elec.DatabaseServices;
+
+[Wrapper("AecbDbPanel")]
+public class Panel : MultiViewPartBase
+{
+    internal unsafe AecbDbPanel* GetImpObj()
+    {
+        var result = (AecbDbPanel*)UnmanagedObject.ToPointer();
+        GC.KeepAlive(this);
+        return result;
+    }
+
+    protected internal Panel(IntPtr unmanagedPointer, bool autoDelete)
+        : base(unmanagedPointer, autoDelete)
+    {
+    }
+
+    public unsafe void ConvertFrom(MultiViewPartBase mvPartBase)
+    {
+        var pImpObj = GetImpObj();
+        var mvPartBase2 = (mvPartBase == null) ? null : ((AecbDbMvPartBase*)((DisposableWrapper)mvPartBase).UnmanagedObject.ToPointer());
+        var error = Module1.arh(pImpObj, mvPartBase2);
+        Interop.Check(error);
+        GC.KeepAlive(this);
+    }
+
+    [Category("Design Data")]
+    [UnitType(UnitType.Unitless)]
+    public unsafe double Rating
+    {
+        get
+        {
+            var result = Module1.are(GetImpObj());
+            GC.KeepAlive(this);
+            return result;
+        }
+        set
+        {
+            var error = Module1.ard(GetImpObj(), value);
+            Interop.Check(error);
+            GC.KeepAlive(this);
+        }
+    }
+
+    [Category("Design Data")]
+    public unsafe short Slots
+    {
+        get
+        {
+            var result = (short)Module1.ara(GetImpObj());
+            GC.KeepAlive(this);
+            return result;
+        }
+        set
+        {
+            var error = Module1.aqz(GetImpObj(), (ushort)value);
+            Interop.Check(error);
+            GC.KeepAlive(this);
+        }
+    }
+
+    [Category("Design Data")]
+    public unsafe PanelPhaseType PhaseType
+    {
+        get
+        {
+            var result = Module1.aqy(GetImpObj());
+            GC.KeepAlive(this);
+            return result;
+        }
+        set
+        {
+            Module1.aqx(GetImpObj(), value);
+            GC.KeepAlive(this);
+        }
+    }
+
+    [Category("Miscellaneous")]
+    public unsafe PanelWires Wires
+    {
+        set
+        {
+            var error = Module1.aqr(GetImpObj(), (AecbDbPanel.PanelWires)value);
+            Interop.Check(error);
+            GC.KeepAlive(this);
+        }
+    }
+
+    [Category("Miscellaneous")]
+    public unsafe double MainSize
+    {
+        set
+        {
+            var error = Module1.aqp(GetImpObj(), value);
+            Interop.Check(error);
+            GC.KeepAlive(this);
+        }
+    }
+
+    [Category("Miscellaneous")]
+    public unsafe double DesignCapacity
+    {
+        set
+        {
+            var error = Module1.aqn(GetImpObj(), value);
+            Interop.Check(error);
+            GC.KeepAlive(this);
+        }
+    }
+
+    [Category("Miscellaneous")]
+    public unsafe PanelMounting Mounting
+    {
+        set
+        {
+            var error = Module1.aqj(GetImpObj(), (AecbDbPanel.PanelMounting)value);
+            Interop.Check(error);
+            GC.KeepAlive(this);
+        }
+    }
+
+    [Category("Miscellaneous")]
+    public unsafe double AICRating
+    {
+        set
+        {
+            var error = Module1.aqh(GetImpObj(), value);
+            Interop.Check(error);
+            GC.KeepAlive(this);
+        }
+    }
+
+    [Category("Miscellaneous")]
+    public unsafe PanelMainType MainType
+    {
+        set
+        {
+            var error = Module1.aqd(GetImpObj(), (AecbDbPanel.PanelMainType)value);
+            Interop.Check(error);
+            GC.KeepAlive(this);
+        }
+    }
+
+}

@@ -1,0 +1,169 @@
+using System;
+using System.ComponentModel;
+using Autodesk.AutoCAD.Runtime;
+
+namespace Autodesk.Aec.Building.Elec
+{
+    [global::Autodesk.AutoCAD.Runtime.Wrapper("AecbElecAbstractPanel")]
+    public partial class AbstractPanel : DisposableWrapper
+    {
+        internal unsafe global::AecbElecAbstractPanel* GetImpObj()
+        {
+            void* ptr = (void*)this.UnmanagedObject;
+            global::System.GC.KeepAlive(this);
+            return (global::AecbElecAbstractPanel*)ptr;
+        }
+
+        internal static AbstractPanel Create(global::System.IntPtr unmanagedPointer, bool autoDelete)
+        {
+            return new AbstractPanel(unmanagedPointer, autoDelete);
+        }
+
+        protected internal AbstractPanel(global::System.IntPtr unmanagedPointer, bool autoDelete)
+            : base(unmanagedPointer, autoDelete)
+        {
+
+        }
+
+        /// <summary>
+        /// Whether two AbstractPanel pointers equal.
+        /// </summary>
+        public static unsafe bool operator ==(AbstractPanel abstractPanelLeft, AbstractPanel abstractPanelRight)
+        {
+            if (ReferenceEquals(abstractPanelLeft, null) && !ReferenceEquals(abstractPanelRight, null))
+                return false;
+            if (!ReferenceEquals(abstractPanelLeft, null) && ReferenceEquals(abstractPanelRight, null))
+                return false;
+            if (ReferenceEquals(abstractPanelLeft, null) && ReferenceEquals(abstractPanelRight, null))
+                return true;
+
+            return global::Module1.beh(abstractPanelLeft.GetImpObj(), abstractPanelRight.GetImpObj());
+        }
+
+        /// <summary>
+        /// Whether two AbstractPanel not pointer to each other.
+        /// </summary>
+        public static unsafe bool operator !=(AbstractPanel abstractPanelLeft, AbstractPanel abstractPanelRight)
+        {
+            if (ReferenceEquals(abstractPanelLeft, null) && !ReferenceEquals(abstractPanelRight, null))
+                return true;
+            if (!ReferenceEquals(abstractPanelLeft, null) && ReferenceEquals(abstractPanelRight, null))
+                return true;
+            if (ReferenceEquals(abstractPanelLeft, null) && ReferenceEquals(abstractPanelRight, null))
+                return false;
+
+            return global::Module1.beg(abstractPanelLeft.GetImpObj(), abstractPanelRight.GetImpObj());
+        }
+
+        /// <summary>
+        /// Whether AbstractPanel pointer less to other pointer.
+        /// </summary>
+        public static unsafe bool operator <(AbstractPanel abstractPanelLeft, AbstractPanel abstractPanelRight)
+        {
+            if (!ReferenceEquals(abstractPanelLeft, null) && !ReferenceEquals(abstractPanelRight, null))
+            {
+                return global::Module1.bef(abstractPanelLeft.GetImpObj(), abstractPanelRight.GetImpObj());
+            }
+            else
+                throw new ArgumentNullException();
+        }
+
+        /// <summary>
+        /// Whehter is an external panel.
+        /// </summary>
+        [Category("Miscellaneous")]
+        public unsafe bool IsExternalPanel
+        {
+            get
+            {
+                int num;
+                if (global::Module1.aeh(this.GetImpObj()))
+                {
+                    num = 1;
+                }
+                else
+                {
+                    num = 0;
+                }
+                global::System.GC.KeepAlive(this);
+                return num != 0;
+            }
+        }
+
+        /// <summary>
+        /// Local unassign panel or not.
+        /// </summary>
+        [Category("Miscellaneous")]
+        public unsafe bool IsLocalUnassignPanel
+        {
+            get
+            {
+                int num;
+                if (global::Module1.aeg(this.GetImpObj()))
+                {
+                    num = 1;
+                }
+                else
+                {
+                    num = 0;
+                }
+                global::System.GC.KeepAlive(this);
+                return num != 0;
+            }
+        }
+
+        /// <summary>
+        /// External Unassign Panel.
+        /// </summary>
+        [Category("Miscellaneous")]
+        public unsafe bool IsExternalUnassignPanel
+        {
+            get
+            {
+                int num;
+                if (global::Module1.aef(this.GetImpObj()))
+                {
+                    num = 1;
+                }
+                else
+                {
+                    num = 0;
+                }
+                global::System.GC.KeepAlive(this);
+                return num != 0;
+            }
+        }
+
+        /// <summary>
+        /// Whether the object is an unassign panel or not.
+        /// </summary>
+        [Category("Miscellaneous")]
+        public unsafe bool IsUnassignPanel
+        {
+            get
+            {
+                int num;
+                if (global::Module1.aee(this.GetImpObj()))
+                {
+                    num = 1;
+                }
+                else
+                {
+                    num = 0;
+                }
+                global::System.GC.KeepAlive(this);
+                return num != 0;
+            }
+        }
+
+        protected override unsafe void DeleteUnmanagedObject()
+        {
+            var cpp = this.GetImpObj();
+            if (cpp != null)
+            {
+                global::Module1.acv((global::AecbElecAbstractPanel*)cpp, 1u);
+            }
+            global::System.GC.KeepAlive(this);
+        }
+    }
+}

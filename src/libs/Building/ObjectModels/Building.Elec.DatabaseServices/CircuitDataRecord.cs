@@ -1,0 +1,83 @@
+using System;
+using System.ComponentModel;
+using System.Linq;
+using Autodesk.AutoCAD.DatabaseServices;
+using Autodesk.AutoCAD.Runtime;
+
+namespace Autodesk.Aec.Building.Elec
+{
+    [global::Autodesk.AutoCAD.Runtime.Wrapper("AecbCircuitDataRecord")]
+    public partial class CircuitDataRecord : DisposableWrapper, ICloneable
+    {
+        internal unsafe global::AecbCircuitDataRecord* GetImpObj()
+        {
+            void* ptr = (void*)this.UnmanagedObject;
+            global::System.GC.KeepAlive(this);
+            return (global::AecbCircuitDataRecord*)ptr;
+        }
+
+        internal static CircuitDataRecord Create(global::System.IntPtr unmanagedPointer, bool autoDelete)
+        {
+            return new CircuitDataRecord(unmanagedPointer, autoDelete);
+        }
+
+        protected internal CircuitDataRecord(global::System.IntPtr unmanagedPointer, bool autoDelete)
+            : base(unmanagedPointer, autoDelete)
+        {
+            
+        }
+
+        public unsafe bool CompareWithoutIndex(CircuitDataRecord record)
+        {
+            global::AecbCircuitDataRecord* ptr = this.GetImpObj();
+            global::AecbCircuitDataRecord* ptr2 = record.GetImpObj();
+            int num;
+            if (global::Module1.aze((AecbCircuitDataRecord*)ptr, (AecbCircuitDataRecord*)ptr2))
+            {
+                num = 1;
+            }
+            else
+            {
+                num = 0;
+            }
+            global::System.GC.KeepAlive(this);
+            return num != 0;
+        }
+
+        /// <summary>
+        /// Sets the circuit_data_value of the circuit_data_record.
+        /// </summary>
+        [Category("Miscellaneous")]
+        public unsafe CircuitDataValue CircuitDataValue
+        {
+            set
+            {
+                var pPanelwDataValueOwner = this.GetImpObj();
+                global::AecbCircuitDataValue* cpp = value.GetImpObj();
+                global::Module1.axu((global::AecbCircuitDataValue*)pPanelwDataValueOwner, (global::AecbCircuitDataValue*)cpp);
+                global::System.GC.KeepAlive(this);
+            }
+        }
+
+        /// <summary>
+        /// Copy from the value passed into the record.
+        /// </summary>
+        ///<param name="circuitDataValue">The value of circuit data value to copy from.</param>
+        public unsafe void CopyFrom(CircuitDataValue circuitDataValue)
+        {
+            global::AecbCircuitDataValue* cpp = circuitDataValue.GetImpObj();
+            global::Module1.azb(this.GetImpObj(), cpp);
+            global::System.GC.KeepAlive(this);
+        }
+
+        public static unsafe bool operator ==(CircuitDataRecord oneRecord, CircuitDataRecord otherRecord)
+        {
+            if (ReferenceEquals(oneRecord, null) || ReferenceEquals(otherRecord, null))
+                return false;
+            else
+            {
+                return global::Module1.azc(oneRecord.GetImpObj(), otherRecord.GetImpObj());
+            }
+        }
+    }
+}

@@ -1,0 +1,121 @@
+using System;
+using System.Linq;
+using Autodesk.AutoCAD.DatabaseServices;
+using Autodesk.AutoCAD.Runtime;
+
+namespace Autodesk.Aec.Building.Elec
+{
+    [global::Autodesk.AutoCAD.Runtime.Wrapper("AecbCircuitDataValue")]
+    public partial class CircuitDataValue : DisposableWrapper, ICloneable
+    {
+        internal unsafe global::AecbCircuitDataValue* GetImpObj()
+        {
+            var ptr = (void*)this.UnmanagedObject;
+            global::System.GC.KeepAlive(this);
+            return (global::AecbCircuitDataValue*)ptr;
+        }
+
+        internal static CircuitDataValue Create(global::System.IntPtr unmanagedPointer, bool autoDelete)
+        {
+            return new CircuitDataValue(unmanagedPointer, autoDelete);
+        }
+
+        protected internal CircuitDataValue(global::System.IntPtr unmanagedPointer, bool autoDelete)
+            : base(unmanagedPointer, autoDelete)
+        {
+
+        }
+
+        public static unsafe bool operator ==(CircuitDataValue oneDataValue, 
+            CircuitDataValue otherDataValue)
+        {
+            if (ReferenceEquals(oneDataValue, null) || ReferenceEquals(otherDataValue, null))
+                return false;
+            else
+            {
+                return global::Module1.azt(oneDataValue.GetImpObj(), otherDataValue.GetImpObj());
+            }
+        }
+
+        public unsafe void ClearAllRawData()
+        {
+            global::Module1.azo(this.GetImpObj());
+            global::System.GC.KeepAlive(this);
+        }
+
+        public unsafe void AddDataValue(CircuitDataValue dataValue, 
+            global::Autodesk.Aec.Building.Elec.Phase mappedPhase1, 
+            global::Autodesk.Aec.Building.Elec.Phase mappedPhase2, 
+            global::Autodesk.Aec.Building.Elec.Phase mappedPhase3,
+            bool includePanelConnection)
+        {
+            global::AecbCircuitDataValue* Pointer1 = this.GetImpObj();
+            global::AecbCircuitDataValue* Pointer2 = dataValue.GetImpObj();
+            global::Module1.azn((global::AecbCircuitDataValue*)Pointer1, (global::AecbCircuitDataValue*)Pointer2, (global::AecbElecPanelSlotTable.ElecPhase)mappedPhase1, (global::AecbElecPanelSlotTable.ElecPhase)mappedPhase2, (global::AecbElecPanelSlotTable.ElecPhase)mappedPhase3, includePanelConnection);
+            global::System.GC.KeepAlive(this);
+        }
+
+        public unsafe void AddDataValue(CircuitDataValue dataValue, 
+            global::Autodesk.Aec.Building.Elec.Phase mappedPhase1, 
+            global::Autodesk.Aec.Building.Elec.Phase mappedPhase2, 
+            global::Autodesk.Aec.Building.Elec.Phase mappedPhase3)
+        {
+            global::AecbCircuitDataValue* Pointer1 = this.GetImpObj();
+            global::AecbCircuitDataValue* Pointer2 = dataValue.GetImpObj();
+            global::Module1.azn((global::AecbCircuitDataValue*)Pointer1, (global::AecbCircuitDataValue*)Pointer2, (global::AecbElecPanelSlotTable.ElecPhase)mappedPhase1, (global::AecbElecPanelSlotTable.ElecPhase)mappedPhase2, (global::AecbElecPanelSlotTable.ElecPhase)mappedPhase3, true);
+            global::System.GC.KeepAlive(this);
+        }
+
+        /// <summary>
+        /// Remove the data for a connected panel from the calculation set.
+        /// </summary>
+        /// <param name="abstractPanel">The abstract panel.</param>
+        public unsafe void RemoveAbstractPanel(AbstractPanel abstractPanel)
+        {
+            global::AecbCircuitDataValue* cpp = this.GetImpObj();
+            global::AecbElecAbstractPanel* panelPtr = abstractPanel.GetImpObj();
+            global::Module1.azk(cpp, panelPtr);
+            global::System.GC.KeepAlive(this);
+        }
+
+        /// <summary>
+        /// Calculate demand load.
+        /// </summary>
+        public unsafe void CalculateDemandLoad()
+        {
+            global::Module1.azj(this.GetImpObj());
+            global::System.GC.KeepAlive(this);
+        }
+
+        /// <summary>
+        /// Calculate load.
+        /// </summary>
+        public unsafe void CalculateLoad()
+        {
+            global::Module1.azi(this.GetImpObj());
+            global::System.GC.KeepAlive(this);
+        }
+
+        /// <summary>
+        /// Translate load category id.
+        /// </summary>
+        /// <param name="idMapping">The id mapping object.</param>
+        /// <param name="missingLoadCategory">The missing load category.</param>
+        public unsafe void TranslateLoadCategoryId(CircuitDataIdMapping idMapping, ObjectIdCollection missingLoadCategory)
+        {
+            global::AecbCircuitDataValue* cpp = this.GetImpObj();
+            global::NativeObjectIdCollection* missingIds;
+            if (missingLoadCategory != null)
+            {
+                missingIds = (global::NativeObjectIdCollection*)((DisposableWrapper)missingLoadCategory).UnmanagedObject.ToPointer();
+            }
+            else
+            {
+                missingIds = null;
+            }
+            global::AecbCircuitDataIdMapping* cpp2 = idMapping.GetImpObj();
+            global::Module1.azh(cpp, cpp2, missingIds);
+            global::System.GC.KeepAlive(this);
+        }
+    }
+}
