@@ -121,7 +121,7 @@ unsafe partial class Module1
             }
             else
             {
-                CopyBytesCheckedAlt(pDest, (ulong)nBufLen * 4, pSource, (ulong)nCount * 4);
+                CopyBytesChecked(pDest, (ulong)nBufLen * 4, pSource, (ulong)nCount * 4);
             }
         }
     }
@@ -140,7 +140,7 @@ unsafe partial class Module1
             }
             else
             {
-                CopyBytesCheckedAlt(pDest, (ulong)nBufLen * 8, pSource, (ulong)nCount * 8);
+                CopyBytesChecked(pDest, (ulong)nBufLen * 8, pSource, (ulong)nCount * 8);
             }
         }
     }
@@ -226,7 +226,7 @@ unsafe partial class Module1
             }
             else
             {
-                CopyRecordBytesChecked(pDest, (ulong)nBufLen * 8, pSource, (ulong)nCount * 8);
+                CopyBytesChecked(pDest, (ulong)nBufLen * 8, pSource, (ulong)nCount * 8);
             }
         }
     }
@@ -305,7 +305,7 @@ unsafe partial class Module1
             }
             else
             {
-                CopyElecBytesChecked(pDest, (ulong)nBufLen * 4, pSource, (ulong)nCount * 4);
+                CopyBytesChecked(pDest, (ulong)nBufLen * 4, pSource, (ulong)nCount * 4);
             }
         }
     }
@@ -324,7 +324,7 @@ unsafe partial class Module1
             }
             else
             {
-                CopyElecBytesChecked(pDest, (ulong)nBufLen * 4, pSource, (ulong)nCount * 4);
+                CopyBytesChecked(pDest, (ulong)nBufLen * 4, pSource, (ulong)nCount * 4);
             }
         }
     }

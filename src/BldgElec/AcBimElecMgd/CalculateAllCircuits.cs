@@ -78,6 +78,58 @@ namespace Autodesk.Aec.Building.Elec
     }
 
     /// <summary>
+    /// This method returns all ObjectIds of circuits which are connected to the panel, directly or also over sub panels
+    /// </summary>
+    public unsafe ObjectIdCollection GetAllSubCircuitIds(AbstractPanel parentPanel, [MarshalAs(UnmanagedType.U1)] bool direct)
+    {
+      ObjectIdCollection circuitIds = new ObjectIdCollection();
+      AECBElecMgdAecbCalcAllCircuitsGetAllSubCircuitIds(GetImpObj(), parentPanel.GetImpObj(), (NativeObjectIdCollection*) circuitIds.UnmanagedObject.ToPointer(), direct);
+      GC.KeepAlive(this);
+      return circuitIds;
+    }
+
+    /// <summary>
+    /// This method returns all ObjectIds of circuits which are connected to the circuit, directly or also over sub panels
+    /// </summary>
+    public unsafe ObjectIdCollection GetAllSubCircuitIds(ObjectId parentCircuitId, [MarshalAs(UnmanagedType.U1)] bool direct)
+    {
+      ObjectIdCollection circuitIds = new ObjectIdCollection();
+      AECBElecMgdAecbCalcAllCircuitsGetAllSubCircuitIds(GetImpObj(), parentCircuitId.Id, (NativeObjectIdCollection*) circuitIds.UnmanagedObject.ToPointer(), direct);
+      GC.KeepAlive(this);
+      return circuitIds;
+    }
+
+    /// <summary>
+    /// This method returns all circuits which are connected to the circuit, directly or also over sub panels
+    /// </summary>
+    public unsafe AbstractPanel[] GetAllSubCircuits(ObjectId parentCircuitId, [MarshalAs(UnmanagedType.U1)] bool direct)
+    {
+      AecbElecAbstractPanel** subPanels = stackalloc AecbElecAbstractPanel*[CircuitCount];
+      int count = AECBElecMgdAecbCalcAllCircuitsGetAllSubCircuits(GetImpObj(), parentCircuitId.Id, subPanels, direct);
+      GC.KeepAlive(this);
+      return ToAbstractPanels(subPanels, count);
+    }
+
+    /// <summary>
+    /// This method returns all circuits which are connected to the panel, directly or also over sub panels
+    /// </summary>
+    public unsafe AbstractPanel[] GetAllSubCircuits(AbstractPanel parentPanel, [MarshalAs(UnmanagedType.U1)] bool direct)
+    {
+      AecbElecAbstractPanel** subPanels = stackalloc AecbElecAbstractPanel*[CircuitCount];
+      int count = AECBElecMgdAecbCalcAllCircuitsGetAllSubCircuits(GetImpObj(), parentPanel.GetImpObj(), subPanels, direct);
+      GC.KeepAlive(this);
+      return ToAbstractPanels(subPanels, count);
+    }
+
+    private static unsafe AbstractPanel[] ToAbstractPanels(AecbElecAbstractPanel** subPanels, int count)
+    {
+      AbstractPanel[] abstractPanels = new AbstractPanel[count];
+      for (int i = 0; i < count; i++)
+        abstractPanels[i] = AbstractPanel.Create(new IntPtr((void*) subPanels[i]), false);
+      return abstractPanels;
+    }
+
+    /// <summary>
     /// This function checks whether the childPannel is connected to the parentPanel
     /// </summary>
     /// <param name="parentPanel">Abstract panel as parent</param>

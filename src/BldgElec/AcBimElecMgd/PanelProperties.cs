@@ -35,6 +35,11 @@ namespace Autodesk.Aec.Building.Elec
     {
     }
 
+    public unsafe PanelProperties()
+      : this(new IntPtr((void*) AECBElecMgdAecbElecPanelPropertiesCtor((AecbElecPanelProperties*) global::Module1.@new(112UL))), true)
+    {
+    }
+
     [Category("Miscellaneous")]
     public unsafe string PanelVoltage
     {

@@ -69,6 +69,14 @@ namespace Autodesk.Aec.Building.Elec
         }
 
         /// <summary>
+        /// Whether AbstractPanel pointer greater than other pointer.
+        /// </summary>
+        public static bool operator >(AbstractPanel abstractPanelLeft, AbstractPanel abstractPanelRight)
+        {
+            return abstractPanelRight < abstractPanelLeft;
+        }
+
+        /// <summary>
         /// Whehter is an external panel.
         /// </summary>
         [Category("Miscellaneous")]

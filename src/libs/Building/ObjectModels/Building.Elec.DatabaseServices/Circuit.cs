@@ -173,5 +173,12 @@ namespace Autodesk.Aec.Building.Elec
                 return ret;
             }
         }
+
+        public unsafe object Clone()
+        {
+            var ret = new Circuit((global::System.IntPtr)global::Module1.Copy(this.GetImpObj()), true);
+            global::System.GC.KeepAlive(this);
+            return ret;
+        }
     }
 }

@@ -79,5 +79,17 @@ namespace Autodesk.Aec.Building.Elec
                 return global::Module1.azc(oneRecord.GetImpObj(), otherRecord.GetImpObj());
             }
         }
+
+        public static bool operator !=(CircuitDataRecord oneRecord, CircuitDataRecord otherRecord)
+        {
+            return !(oneRecord == otherRecord);
+        }
+
+        public unsafe object Clone()
+        {
+            var ret = new CircuitDataRecord((global::System.IntPtr)global::Module1.Copy(this.GetImpObj()), true);
+            global::System.GC.KeepAlive(this);
+            return ret;
+        }
     }
 }

@@ -37,6 +37,19 @@ namespace Autodesk.Aec.Building.Elec
             }
         }
 
+        public static bool operator !=(CircuitDataValue oneDataValue,
+            CircuitDataValue otherDataValue)
+        {
+            return !(oneDataValue == otherDataValue);
+        }
+
+        public unsafe object Clone()
+        {
+            var ret = new CircuitDataValue((global::System.IntPtr)global::Module1.Copy(this.GetImpObj()), true);
+            global::System.GC.KeepAlive(this);
+            return ret;
+        }
+
         public unsafe void ClearAllRawData()
         {
             global::Module1.azo(this.GetImpObj());

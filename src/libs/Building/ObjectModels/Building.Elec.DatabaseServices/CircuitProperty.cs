@@ -81,6 +81,14 @@ namespace Autodesk.Aec.Building.Elec
                 return val;
             }
         }
+
+        public unsafe object Clone()
+        {
+            var ret = new CircuitProperty((global::System.IntPtr)global::Module1.Copy(this.GetImpObj()), true);
+            global::System.GC.KeepAlive(this);
+            return ret;
+        }
+
         protected override unsafe void DeleteUnmanagedObject()
         {
             var cpp = this.GetImpObj();

@@ -81,4 +81,26 @@ namespace Autodesk.Aec.Building.Elec.DatabaseServices
 		/// <summary>Four-wire configuration</summary>
 		FourWire = 4
 	}
+
+	/// <summary>Panel phase type: the number of phases</summary>
+	public enum PanelPhaseType
+	{
+		/// <summary>Phase type not defined</summary>
+		Undefined = -1,
+		/// <summary>Single-phase panel</summary>
+		SinglePhase = 1,
+		/// <summary>Two-phase panel</summary>
+		TwoPhase = 2,
+		/// <summary>Three-phase panel</summary>
+		ThreePhase = 3
+	}
+
+	/// <summary>How a wire is drawn where it crosses another</summary>
+	public enum WireCrossingType
+	{
+		/// <summary>The wire is broken by a gap</summary>
+		Gap = 0,
+		/// <summary>The wire hops over the other</summary>
+		Hop = 1
+	}
 }
