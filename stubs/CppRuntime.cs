@@ -113,9 +113,9 @@ namespace b
         Deactivated
     }
 
+    /// <summary>Its first 8 bytes are the gcroot of the module's error message, which nothing here allocates.</summary>
     internal struct LanguageSupport
     {
-        public long Handle;
     }
 
     internal class ModuleLoadException : Exception
