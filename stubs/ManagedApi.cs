@@ -49,7 +49,6 @@ namespace Autodesk.AutoCAD.Runtime
             if (m_autoDelete && UnmanagedObject != IntPtr.Zero)
                 DeleteUnmanagedObject();
             UnmanagedObject = IntPtr.Zero;
-            GC.SuppressFinalize(this);
         }
 
         protected virtual unsafe void DeleteUnmanagedObject()
