@@ -143,6 +143,8 @@ public unsafe class CalculationTests
         Assert.True(value != same && !(value == same));
         copy.ClearAllRawData();
         Assert.True(value != copy);
+        CircuitDataValue none = null;
+        Assert.True(none == null && !(none != null) && value != none);
     }
 
     [Fact]
@@ -186,6 +188,8 @@ public unsafe class CalculationTests
         Assert.True(record.CompareWithoutIndex(other));
         Assert.True(record != other && !(record == other));
         Assert.True(record == copy);
+        CircuitDataRecord none = null;
+        Assert.True(none == null && !(none != null) && record != none);
         other.CopyFrom(Host.Wrap<CircuitDataValue>(NewValue()));
         Assert.False(record.CompareWithoutIndex(other));
     }

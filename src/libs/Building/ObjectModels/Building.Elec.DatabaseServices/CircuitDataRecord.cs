@@ -73,7 +73,7 @@ namespace Autodesk.Aec.Building.Elec
         public static unsafe bool operator ==(CircuitDataRecord oneRecord, CircuitDataRecord otherRecord)
         {
             if (ReferenceEquals(oneRecord, null) || ReferenceEquals(otherRecord, null))
-                return false;
+                return ReferenceEquals(oneRecord, otherRecord);
             else
             {
                 return global::Module1.azc(oneRecord.GetImpObj(), otherRecord.GetImpObj());

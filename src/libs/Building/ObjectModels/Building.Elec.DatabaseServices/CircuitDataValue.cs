@@ -30,7 +30,7 @@ namespace Autodesk.Aec.Building.Elec
             CircuitDataValue otherDataValue)
         {
             if (ReferenceEquals(oneDataValue, null) || ReferenceEquals(otherDataValue, null))
-                return false;
+                return ReferenceEquals(oneDataValue, otherDataValue);
             else
             {
                 return global::Module1.azt(oneDataValue.GetImpObj(), otherDataValue.GetImpObj());
