@@ -424,23 +424,23 @@ unsafe partial class Module1
 
     internal static void ThrowNestedLoadFailure(Exception innerException, Exception nestedException)
     {
-        throw new b.ModuleLoadExceptionHandlerException("A nested exception occurred after the primary exception that " +
+        throw new CrtImplementationDetails.ModuleLoadExceptionHandlerException("A nested exception occurred after the primary exception that " +
             "caused the C++ module to fail to load.\n", innerException, nestedException);
     }
 
     internal static void ThrowModuleLoadFailure(string errorMessage)
     {
-        throw new b.ModuleLoadException(errorMessage);
+        throw new CrtImplementationDetails.ModuleLoadException(errorMessage);
     }
 
     internal static void ThrowModuleLoadFailure(string errorMessage, Exception innerException)
     {
-        throw new b.ModuleLoadException(errorMessage, innerException);
+        throw new CrtImplementationDetails.ModuleLoadException(errorMessage, innerException);
     }
 
     internal static void RegisterUnloadHandler(EventHandler handler)
     {
-        b.ModuleUninitializer._ModuleUninitializer.AddHandler(handler);
+        CrtImplementationDetails.ModuleUninitializer._ModuleUninitializer.AddHandler(handler);
     }
 
     internal static bool __scrt_is_safe_for_managed_code()
@@ -488,28 +488,28 @@ unsafe partial class Module1
         initFlag = false;
     }
 
-    internal static void ResetProgressZj()
+    internal static void ResetNativeProgress()
     {
-        nativeProgress = b.Progress.Deactivated;
+        nativeProgress = CrtImplementationDetails.Progress.Deactivated;
     }
 
-    internal static void ResetProgressYz()
+    internal static void ResetVtableProgress()
     {
-        vtableProgress = b.Progress.Deactivated;
+        vtableProgress = CrtImplementationDetails.Progress.Deactivated;
     }
 
-    internal static void ResetProgressZl()
+    internal static void ResetManagedProgress()
     {
-        managedProgress = b.Progress.Deactivated;
+        managedProgress = CrtImplementationDetails.Progress.Deactivated;
     }
 
-    internal static void ResetProgressZb()
+    internal static void ResetProcessProgress()
     {
-        processProgress = b.Progress.Deactivated;
+        processProgress = CrtImplementationDetails.Progress.Deactivated;
     }
 
     [System.Security.SecuritySafeCritical]
-    internal static unsafe void OnAppDomainLoadFailed(b.LanguageSupport* t)
+    internal static unsafe void OnAppDomainLoadFailed(CrtImplementationDetails.LanguageSupport* t)
     {
         SetModuleErrorMessage((RawToken*)t, "The C++ module failed to load while attempting to initialize the default appdomain.\n");
 
@@ -518,7 +518,7 @@ unsafe partial class Module1
 
     [System.Security.SecurityCritical]
     [System.Diagnostics.DebuggerStepThrough]
-    internal static unsafe void RegisterUnloadEvents(b.LanguageSupport* t)
+    internal static unsafe void RegisterUnloadEvents(CrtImplementationDetails.LanguageSupport* t)
     {
         SetModuleErrorMessage((RawToken*)t, "The C++ module failed to load during registration for the unload events.\n");
 
@@ -569,7 +569,7 @@ unsafe partial class Module1
     [ReliabilityContract(Consistency.WillNotCorruptState, Cer.Success)]
     [SecurityCritical]
     [System.Diagnostics.DebuggerStepThrough]
-    internal static unsafe void HandleLoadException(b.LanguageSupport* t, Exception innerException)
+    internal static unsafe void HandleLoadException(CrtImplementationDetails.LanguageSupport* t, Exception innerException)
     {
         try
         {
@@ -591,14 +591,14 @@ unsafe partial class Module1
     }
 
     [System.Security.SecurityCritical]
-    internal static unsafe b.LanguageSupport* AllocateModuleHandle(b.LanguageSupport* t)
+    internal static unsafe CrtImplementationDetails.LanguageSupport* AllocateModuleHandle(CrtImplementationDetails.LanguageSupport* t)
     {
         AllocModuleGcHandle((RawToken*)t);
         return t;
     }
 
     [System.Security.SecurityCritical]
-    internal static unsafe void FreeModuleHandle(b.LanguageSupport* t)
+    internal static unsafe void FreeModuleHandle(CrtImplementationDetails.LanguageSupport* t)
     {
         FreeModuleGcHandle((RawToken*)t);
     }
@@ -606,7 +606,7 @@ unsafe partial class Module1
     [ReliabilityContract(Consistency.WillNotCorruptState, Cer.Success)]
     [System.Diagnostics.DebuggerStepThrough]
     [System.Security.SecurityCritical]
-    internal static unsafe void LoadModuleSafely(b.LanguageSupport* t)
+    internal static unsafe void LoadModuleSafely(CrtImplementationDetails.LanguageSupport* t)
     {
         bool bInitAppDomainCount = false;
 
@@ -833,7 +833,7 @@ unsafe partial class Module1
     [DebuggerStepThrough]
     internal static ModuleHandle GetThisModuleHandle()
     {
-        return typeof(b.ThisModule).Module.ModuleHandle;
+        return typeof(CrtImplementationDetails.ThisModule).Module.ModuleHandle;
     }
 
     [System.Security.SecurityCritical]

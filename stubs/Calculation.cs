@@ -11,17 +11,17 @@ unsafe partial class Module1
 {
     internal const int SlotCapacity = 128;
 
-    internal static double ayb() => -1;
-    internal static double axz() => -2;
-    internal static int axx() => -1;
-    internal static int axv() => -2;
-    internal static bool aya(double voltage) => voltage == ayb();
-    internal static bool axy(double voltage) => voltage == axz();
-    internal static bool axw(int noOfPoles) => noOfPoles == axx();
-    internal static bool axs(int noOfPoles) => noOfPoles == axv();
+    internal static double GetVoltageUndefined() => -1;
+    internal static double GetVoltageByCircuit() => -2;
+    internal static int GetNoOfPolesUndefined() => -1;
+    internal static int GetNoOfPolesByCircuit() => -2;
+    internal static bool VoltageIsUndefined(double voltage) => voltage == GetVoltageUndefined();
+    internal static bool VoltageIsByCircuit(double voltage) => voltage == GetVoltageByCircuit();
+    internal static bool NoOfPolesIsUndefined(int noOfPoles) => noOfPoles == GetNoOfPolesUndefined();
+    internal static bool NoOfPolesIsByCircuit(int noOfPoles) => noOfPoles == GetNoOfPolesByCircuit();
 
     /// <summary>Within 10 % of the nominal voltage: the definition value for two or three poles, value / sqrt(3) for one.</summary>
-    internal static bool axj(int noOfPoles, double voltage, double voltageDefinitionValue)
+    internal static bool IsInRangeOfVoltageDefinitions(int noOfPoles, double voltage, double voltageDefinitionValue)
     {
         if (noOfPoles < 1 || noOfPoles > 3 || voltage < 0 || voltageDefinitionValue < 0)
             return false;
@@ -29,17 +29,17 @@ unsafe partial class Module1
         return Math.Abs(voltage - nominal) <= nominal * 0.1;
     }
 
-    internal static bool ayd(SystemType typeFirst, SystemType typeSecond)
+    internal static bool ConnectionCheckBySystemType(SystemType typeFirst, SystemType typeSecond)
         => typeFirst == typeSecond || typeFirst == SystemType.Undefined || typeSecond == SystemType.Undefined;
 
-    internal static bool ayn(AecbDbDevice* device) => device->Style != null && device->Style->Type == AecbEnums.Type.JunctionBox;
+    internal static bool IsJunctionBox(AecbDbDevice* device) => device->Style != null && device->Style->Type == AecbEnums.Type.JunctionBox;
 
-    internal static int ayx(AecbCircuit* circuit) => circuit->DeviceCount;
-    internal static double ayw(AecbCircuit* circuit) => SumLoads(circuit, d => d.Kind == AecbCircuit.LoadKind.Lighting);
-    internal static double ayv(AecbCircuit* circuit) => SumLoads(circuit, d => d.Kind == AecbCircuit.LoadKind.Receptacle);
-    internal static double ayu(AecbCircuit* circuit) => SumLoads(circuit, d => d.Kind == AecbCircuit.LoadKind.Other);
-    internal static double ayt(AecbCircuit* circuit) => SumLoads(circuit, d => !d.Estimated);
-    internal static double ays(AecbCircuit* circuit) => SumLoads(circuit, d => d.Estimated);
+    internal static int GetDevicesInCircuitCount(AecbCircuit* circuit) => circuit->DeviceCount;
+    internal static double GetLightingLoadInCircuit(AecbCircuit* circuit) => SumLoads(circuit, d => d.Kind == AecbCircuit.LoadKind.Lighting);
+    internal static double GetReceptacleLoadInCircuit(AecbCircuit* circuit) => SumLoads(circuit, d => d.Kind == AecbCircuit.LoadKind.Receptacle);
+    internal static double GetOtherLoadInCircuit(AecbCircuit* circuit) => SumLoads(circuit, d => d.Kind == AecbCircuit.LoadKind.Other);
+    internal static double GetTotalLoadInCircuit(AecbCircuit* circuit) => SumLoads(circuit, d => !d.Estimated);
+    internal static double GetEstimatedLoadInCircuit(AecbCircuit* circuit) => SumLoads(circuit, d => d.Estimated);
 
     private static double SumLoads(AecbCircuit* circuit, Func<AecbCircuit.CircuitDevice, bool> match)
     {
@@ -50,39 +50,39 @@ unsafe partial class Module1
         return load;
     }
 
-    internal static bool beh(AecbElecAbstractPanel* left, AecbElecAbstractPanel* right)
+    internal static bool AbstractPanelEquals(AecbElecAbstractPanel* left, AecbElecAbstractPanel* right)
         => left->Id == right->Id && left->IsExternal == right->IsExternal && left->IsUnassigned == right->IsUnassigned;
-    internal static bool beg(AecbElecAbstractPanel* left, AecbElecAbstractPanel* right) => !beh(left, right);
-    internal static bool bef(AecbElecAbstractPanel* left, AecbElecAbstractPanel* right) => left->Id < right->Id;
-    internal static bool aeh(AecbElecAbstractPanel* panel) => panel->IsExternal;
-    internal static bool aeg(AecbElecAbstractPanel* panel) => panel->IsUnassigned && !panel->IsExternal;
-    internal static bool aef(AecbElecAbstractPanel* panel) => panel->IsUnassigned && panel->IsExternal;
-    internal static bool aee(AecbElecAbstractPanel* panel) => panel->IsUnassigned;
+    internal static bool AbstractPanelNotEquals(AecbElecAbstractPanel* left, AecbElecAbstractPanel* right) => !AbstractPanelEquals(left, right);
+    internal static bool AbstractPanelLessThan(AecbElecAbstractPanel* left, AecbElecAbstractPanel* right) => left->Id < right->Id;
+    internal static bool IsExternalPanel(AecbElecAbstractPanel* panel) => panel->IsExternal;
+    internal static bool IsLocalUnassignPanel(AecbElecAbstractPanel* panel) => panel->IsUnassigned && !panel->IsExternal;
+    internal static bool IsExternalUnassignPanel(AecbElecAbstractPanel* panel) => panel->IsUnassigned && panel->IsExternal;
+    internal static bool IsUnassignPanel(AecbElecAbstractPanel* panel) => panel->IsUnassigned;
 
     /// <summary>The scalar deleting destructor: frees the panel when flags has bit 1.</summary>
-    internal static void acv(AecbElecAbstractPanel* panel, uint flags)
+    internal static void DeleteAbstractPanel(AecbElecAbstractPanel* panel, uint flags)
     {
         if ((flags & 1) != 0)
             delete(panel, 0);
     }
 
     internal static bool SamePanel(AecbElecAbstractPanel* left, AecbElecAbstractPanel* right)
-        => left == right || left != null && right != null && beh(left, right);
+        => left == right || left != null && right != null && AbstractPanelEquals(left, right);
 
-    internal static bool bek(AecbElecDemandLoadRawData* left, AecbElecDemandLoadRawData* right)
+    internal static bool DemandLoadRawDataEquals(AecbElecDemandLoadRawData* left, AecbElecDemandLoadRawData* right)
         => left->GroupLoadPhase1 == right->GroupLoadPhase1 && left->GroupLoadPhase2 == right->GroupLoadPhase2
         && left->GroupLoadPhase3 == right->GroupLoadPhase3 && left->LoadCategoryId == right->LoadCategoryId
         && left->DemandFactor == right->DemandFactor && SamePanel(left->Panel, right->Panel);
-    internal static bool bej(AecbElecDemandLoadRawData* left, AecbElecDemandLoadRawData* right) => !bek(left, right);
+    internal static bool DemandLoadRawDataNotEquals(AecbElecDemandLoadRawData* left, AecbElecDemandLoadRawData* right) => !DemandLoadRawDataEquals(left, right);
 
     /// <summary>A flat raw data holds nothing to free.</summary>
-    internal static void ach(AecbElecDemandLoadRawData* rawData)
+    internal static void DestroyDemandLoadRawData(AecbElecDemandLoadRawData* rawData)
     {
     }
 
-    internal static void azo(AecbCircuitDataValue* value) => *value = default;
+    internal static void ClearAllRawData(AecbCircuitDataValue* value) => *value = default;
 
-    internal static void azn(AecbCircuitDataValue* value, AecbCircuitDataValue* other, ElecPhase mappedPhase1, ElecPhase mappedPhase2, ElecPhase mappedPhase3, bool includePanelConnection)
+    internal static void AddDataValue(AecbCircuitDataValue* value, AecbCircuitDataValue* other, ElecPhase mappedPhase1, ElecPhase mappedPhase2, ElecPhase mappedPhase3, bool includePanelConnection)
         => AddGroups(value, other, mappedPhase1, mappedPhase2, mappedPhase3, includePanelConnection, null);
 
     /// <summary>
@@ -119,7 +119,7 @@ unsafe partial class Module1
         return &value->RawData[value->RawDataCount++];
     }
 
-    internal static void azk(AecbCircuitDataValue* value, AecbElecAbstractPanel* panel)
+    internal static void RemoveAbstractPanel(AecbCircuitDataValue* value, AecbElecAbstractPanel* panel)
     {
         int kept = 0;
         for (int i = 0; i < value->RawDataCount; i++)
@@ -128,8 +128,8 @@ unsafe partial class Module1
         value->RawDataCount = kept;
     }
 
-    internal static void azi(AecbCircuitDataValue* value) => SumPhases(value, value->Load, false);
-    internal static void azj(AecbCircuitDataValue* value) => SumPhases(value, value->DemandLoad, true);
+    internal static void CalculateLoad(AecbCircuitDataValue* value) => SumPhases(value, value->Load, false);
+    internal static void CalculateDemandLoad(AecbCircuitDataValue* value) => SumPhases(value, value->DemandLoad, true);
 
     private static void SumPhases(AecbCircuitDataValue* value, double* totals, bool demand)
     {
@@ -146,7 +146,7 @@ unsafe partial class Module1
     }
 
     /// <summary>Compares the totals and the groups.</summary>
-    internal static bool azt(AecbCircuitDataValue* left, AecbCircuitDataValue* right)
+    internal static bool CircuitDataValueEquals(AecbCircuitDataValue* left, AecbCircuitDataValue* right)
     {
         if (left->RawDataCount != right->RawDataCount)
             return false;
@@ -157,7 +157,7 @@ unsafe partial class Module1
         {
             bool found = false;
             for (int j = 0; j < right->RawDataCount && !found; j++)
-                found = bek(&left->RawData[i], &right->RawData[j]);
+                found = DemandLoadRawDataEquals(&left->RawData[i], &right->RawData[j]);
             if (!found)
                 return false;
         }
@@ -165,7 +165,7 @@ unsafe partial class Module1
     }
 
     /// <summary>Replaces each category id through the mapping; adds the ids it lacks to missing.</summary>
-    internal static void azh(AecbCircuitDataValue* value, AecbCircuitDataIdMapping* idMapping, NativeObjectIdCollection* missing)
+    internal static void TranslateLoadCategoryId(AecbCircuitDataValue* value, AecbCircuitDataIdMapping* idMapping, NativeObjectIdCollection* missing)
     {
         for (int i = 0; i < value->RawDataCount; i++)
         {
@@ -195,7 +195,7 @@ unsafe partial class Module1
     }
 
     /// <summary>Finds or adds, in the destination, a category named like each source category, and records the pair.</summary>
-    internal static void bdx(AecbCircuitDataIdMapping* idMapping, AcDbDatabase* source)
+    internal static void CloneDefinitions(AecbCircuitDataIdMapping* idMapping, AcDbDatabase* source)
     {
         if (source == null)
             return;
@@ -224,14 +224,14 @@ unsafe partial class Module1
     }
 
     /// <summary>A flat id mapping holds nothing to free.</summary>
-    internal static void bdw(AcDbIdMapping* idMapping)
+    internal static void DestroyIdMapping(AcDbIdMapping* idMapping)
     {
     }
 
-    internal static void axu(AecbCircuitDataValue* value, AecbCircuitDataValue* other) => *value = *other;
-    internal static void azb(AecbCircuitDataRecord* record, AecbCircuitDataValue* value) => axu(&record->Value, value);
-    internal static bool aze(AecbCircuitDataRecord* left, AecbCircuitDataRecord* right) => azt(&left->Value, &right->Value);
-    internal static bool azc(AecbCircuitDataRecord* left, AecbCircuitDataRecord* right) => aze(left, right) && left->Index == right->Index;
+    internal static void CopyCircuitDataValue(AecbCircuitDataValue* value, AecbCircuitDataValue* other) => *value = *other;
+    internal static void CopyCircuitDataRecordFrom(AecbCircuitDataRecord* record, AecbCircuitDataValue* value) => CopyCircuitDataValue(&record->Value, value);
+    internal static bool CompareWithoutIndex(AecbCircuitDataRecord* left, AecbCircuitDataRecord* right) => CircuitDataValueEquals(&left->Value, &right->Value);
+    internal static bool CircuitDataRecordEquals(AecbCircuitDataRecord* left, AecbCircuitDataRecord* right) => CompareWithoutIndex(left, right) && left->Index == right->Index;
 }
 
 namespace Autodesk.Aec.Building.Elec
@@ -320,7 +320,7 @@ namespace Autodesk.Aec.Building.Elec
         private static AecbCircuitDataValue* DemandLoad(AecbCalcAllCircuits* calc, AecbElecAbstractPanel* panel)
         {
             AecbCircuitDataValue* result = Result(calc, panel);
-            azo(result);
+            ClearAllRawData(result);
             int phases = PhaseCount(panel);
             for (int i = 0; i < calc->CircuitCount; i++)
             {
@@ -330,12 +330,12 @@ namespace Autodesk.Aec.Building.Elec
                 ElecPhase phase1 = AECBElecMgdAecbElecPanelSlotTableCalculateMappedPhase(circuit->StartSlot, phases);
                 ElecPhase phase2 = circuit->Poles > 1 ? AECBElecMgdAecbElecPanelSlotTableIncreasePhase(phase1, phases, ClockWise.ClockWise) : ElecPhase.PhaseNotSet;
                 ElecPhase phase3 = circuit->Poles > 2 ? AECBElecMgdAecbElecPanelSlotTableIncreasePhase(phase2, phases, ClockWise.ClockWise) : ElecPhase.PhaseNotSet;
-                azn(result, &circuit->Value, phase1, phase2, phase3, false);
+                AddDataValue(result, &circuit->Value, phase1, phase2, phase3, false);
                 if (circuit->SubPanel != null)
                     AddGroups(result, DemandLoad(calc, circuit->SubPanel), phase1, phase2, phase3, true, circuit->SubPanel);
             }
-            azi(result);
-            azj(result);
+            CalculateLoad(result);
+            CalculateDemandLoad(result);
             return result;
         }
 
@@ -374,7 +374,7 @@ namespace Autodesk.Aec.Building.Elec
 
         internal static AecbElecPanelProperties* AECBElecMgdAecbElecPanelPropertiesCtor(AecbElecPanelProperties* panelProperties) => Native.Register(panelProperties);
 
-        internal static char* AECBElecMgdAecbElecPanelPropertiesPanelVoltageGet(ComponentKey* panelProperties) => apr(panelProperties);
+        internal static char* AECBElecMgdAecbElecPanelPropertiesPanelVoltageGet(ComponentKey* panelProperties) => GetStringBuffer(panelProperties);
 
         internal static void AECBElecMgdAecbElecPanelPropertiesDtor(AecbElecPanelProperties* panelProperties) => ReleaseAtlString((ComponentTag*)panelProperties);
 

@@ -72,10 +72,10 @@ unsafe partial class Module1
     internal static int unloadState;
     internal static int appDomainCount;
     internal static int lockCount;
-    internal static b.Progress nativeProgress;
-    internal static b.Progress vtableProgress;
-    internal static b.Progress managedProgress;
-    internal static b.Progress processProgress;
+    internal static CrtImplementationDetails.Progress nativeProgress;
+    internal static CrtImplementationDetails.Progress vtableProgress;
+    internal static CrtImplementationDetails.Progress managedProgress;
+    internal static CrtImplementationDetails.Progress processProgress;
     internal static void* lockHandle;
     internal static delegate*<void>* onExitBegin;
     internal static delegate*<void>* onExitEnd;
@@ -88,7 +88,7 @@ unsafe partial class Module1
     internal static bool IsDefaultDomainPending() => !defaultDomainInitialized;
     internal static bool IsCurrentDomainPending() => !currentDomainInitialized;
     internal static void InitializeDefaultDomain() => defaultDomainInitialized = true;
-    internal static void InitializeModule(b.LanguageSupport* t) => initialized = currentDomainInitialized = true;
+    internal static void InitializeModule(CrtImplementationDetails.LanguageSupport* t) => initialized = currentDomainInitialized = true;
     internal static void UninitializeAppDomain() => initialized = false;
     internal static void _app_exit_callback() => stateCounter = 0;
     internal static void _exit_callback() => stateCounter = 0;
@@ -106,7 +106,7 @@ internal enum __scrt_native_startup_state
 }
 
 /// <summary>The C++/CLI runtime's implementation details (&lt;CrtImplementationDetails&gt;).</summary>
-namespace b
+namespace CrtImplementationDetails
 {
     internal enum Progress
     {

@@ -56,30 +56,30 @@ unsafe partial class Module1
         return eOk;
     }
 
-    internal static char* apr(ComponentKey* p) => p->Buffer;
+    internal static char* GetStringBuffer(ComponentKey* p) => p->Buffer;
 
-    internal static AecbEnums.Context bab(AecbCircuitProperty* p) => p->Context;
-    internal static int baa(AecbCircuitProperty* p) => p->Type;
-    internal static double azz(AecbCircuitProperty* p) => p->Double;
-    internal static int azy(AecbCircuitProperty* p) => p->Int;
-    internal static void axb(AecbCircuitProperty* p) => ReleaseCircuitProperty(p);
+    internal static AecbEnums.Context GetCircuitPropertyContext(AecbCircuitProperty* p) => p->Context;
+    internal static int GetCircuitPropertyType(AecbCircuitProperty* p) => p->Type;
+    internal static double GetCircuitPropertyDouble(AecbCircuitProperty* p) => p->Double;
+    internal static int GetCircuitPropertyInt(AecbCircuitProperty* p) => p->Int;
+    internal static void DestroyCircuitProperty(AecbCircuitProperty* p) => ReleaseCircuitProperty(p);
 
-    internal static int arh(AecbDbPanel* p, AecbDbMvPartBase* from) => CopyBase(&p->Base, from);
-    internal static double are(AecbDbPanel* p) => p->Rating;
-    internal static int ard(AecbDbPanel* p, double value) => Set(ref p->Rating, value);
-    internal static ushort ara(AecbDbPanel* p) => p->Slots;
-    internal static int aqz(AecbDbPanel* p, ushort value) => Set(ref p->Slots, value);
-    internal static PanelPhaseType aqy(AecbDbPanel* p) => p->PhaseType;
-    internal static void aqx(AecbDbPanel* p, PanelPhaseType value) => p->PhaseType = value;
-    internal static int aqr(AecbDbPanel* p, AecbDbPanel.PanelWires value) => Set(ref p->Wires, value);
-    internal static int aqp(AecbDbPanel* p, double value) => Set(ref p->MainSize, value);
-    internal static int aqn(AecbDbPanel* p, double value) => Set(ref p->DesignCapacity, value);
-    internal static int aqj(AecbDbPanel* p, AecbDbPanel.PanelMounting value) => Set(ref p->Mounting, value);
-    internal static int aqh(AecbDbPanel* p, double value) => Set(ref p->AICRating, value);
-    internal static int aqd(AecbDbPanel* p, AecbDbPanel.PanelMainType value) => Set(ref p->MainType, value);
+    internal static int ConvertPanelFrom(AecbDbPanel* p, AecbDbMvPartBase* from) => CopyBase(&p->Base, from);
+    internal static double GetPanelRating(AecbDbPanel* p) => p->Rating;
+    internal static int SetPanelRating(AecbDbPanel* p, double value) => Set(ref p->Rating, value);
+    internal static ushort GetPanelSlots(AecbDbPanel* p) => p->Slots;
+    internal static int SetPanelSlots(AecbDbPanel* p, ushort value) => Set(ref p->Slots, value);
+    internal static PanelPhaseType GetPanelPhaseType(AecbDbPanel* p) => p->PhaseType;
+    internal static void SetPanelPhaseType(AecbDbPanel* p, PanelPhaseType value) => p->PhaseType = value;
+    internal static int SetPanelWires(AecbDbPanel* p, AecbDbPanel.PanelWires value) => Set(ref p->Wires, value);
+    internal static int SetPanelMainSize(AecbDbPanel* p, double value) => Set(ref p->MainSize, value);
+    internal static int SetPanelDesignCapacity(AecbDbPanel* p, double value) => Set(ref p->DesignCapacity, value);
+    internal static int SetPanelMounting(AecbDbPanel* p, AecbDbPanel.PanelMounting value) => Set(ref p->Mounting, value);
+    internal static int SetPanelAICRating(AecbDbPanel* p, double value) => Set(ref p->AICRating, value);
+    internal static int SetPanelMainType(AecbDbPanel* p, AecbDbPanel.PanelMainType value) => Set(ref p->MainType, value);
 
-    internal static Type ark(AecbDbPanelStyle* p) => p->Type;
-    internal static void arj(AecbDbPanelStyle* p, Type value) => p->Type = value;
+    internal static Type GetPanelStyleType(AecbDbPanelStyle* p) => p->Type;
+    internal static void SetPanelStyleType(AecbDbPanelStyle* p, Type value) => p->Type = value;
     internal static AecbEnums.Type GetDeviceStyleType(AecbDbDeviceStyle* p) => p->Type;
     internal static void SetDeviceStyleType(AecbDbDeviceStyle* p, AecbEnums.Type value) => p->Type = value;
 
@@ -90,14 +90,14 @@ unsafe partial class Module1
     internal static double GetCableTrayPatternSpacing2Line(AecbDbCableTray* p) => p->PatternSpacing2Line;
     internal static int SetCableTrayPatternSpacing2Line(AecbDbCableTray* p, double value) => Set(ref p->PatternSpacing2Line, value);
 
-    internal static int ase(AecbDbWire* p, AecbDbMultiSegment* from) => CopyBase(&p->Base, from);
-    internal static bool asd(AecbDbWire* p) => p->DisplayTickMarks;
-    internal static int asc(AecbDbWire* p, bool value) => Set(ref p->DisplayTickMarks, value);
-    internal static bool asb(AecbDbWire* p) => p->HomeRun;
-    internal static int asa(AecbDbWire* p, bool value) => Set(ref p->HomeRun, value);
+    internal static int ConvertWireFrom(AecbDbWire* p, AecbDbMultiSegment* from) => CopyBase(&p->Base, from);
+    internal static bool GetWireDisplayTickMarks(AecbDbWire* p) => p->DisplayTickMarks;
+    internal static int SetWireDisplayTickMarks(AecbDbWire* p, bool value) => Set(ref p->DisplayTickMarks, value);
+    internal static bool GetWireHomeRun(AecbDbWire* p) => p->HomeRun;
+    internal static int SetWireHomeRun(AecbDbWire* p, bool value) => Set(ref p->HomeRun, value);
 
     /// <summary>Appends the tick; the wire owns it from then on.</summary>
-    internal static int awd(AecbDbWire* p, AecbWireAnnotationTick* tick)
+    internal static int AddWireTick(AecbDbWire* p, AecbWireAnnotationTick* tick)
     {
         if (tick == null)
             return eNullObjectPointer;
@@ -107,95 +107,95 @@ unsafe partial class Module1
         return eOk;
     }
 
-    internal static int awf(AecbDbWire* p) => p->TickCount;
-    internal static AecbWireAnnotationTick* awe(AecbDbWire* p, int index) => (AecbWireAnnotationTick*)p->Ticks[index];
+    internal static int GetWireTickCount(AecbDbWire* p) => p->TickCount;
+    internal static AecbWireAnnotationTick* GetWireTick(AecbDbWire* p, int index) => (AecbWireAnnotationTick*)p->Ticks[index];
 
     /// <summary>Frees tick index and closes the gap.</summary>
-    internal static void awc(AecbDbWire* p, int index)
+    internal static void RemoveWireTickAt(AecbDbWire* p, int index)
     {
-        delete(awe(p, index), 0);
+        delete(GetWireTick(p, index), 0);
         for (int i = index + 1; i < p->TickCount; i++)
             p->Ticks[i - 1] = p->Ticks[i];
         p->TickCount--;
     }
 
-    internal static void awb(AecbDbWire* p)
+    internal static void ClearWireTicks(AecbDbWire* p)
     {
         while (p->TickCount > 0)
-            awc(p, p->TickCount - 1);
+            RemoveWireTickAt(p, p->TickCount - 1);
     }
 
-    internal static BuiltInPattern bjs(AecbDbVarsAecbElecBase* p) => p->CableTrayPattern;
-    internal static int bjr(AecbDbVarsAecbElecBase* p, BuiltInPattern value) => Set(ref p->CableTrayPattern, value);
-    internal static double bjq(AecbDbVarsAecbElecBase* p) => p->CableTrayPatternSpacing;
-    internal static int bjp(AecbDbVarsAecbElecBase* p, double value) => Set(ref p->CableTrayPatternSpacing, value);
-    internal static ConnectionType bjo(AecbDbVarsAecbElecBase* p) => p->DefaultCableTrayConnectionType;
-    internal static int bjn(AecbDbVarsAecbElecBase* p, ConnectionType value) => Set(ref p->DefaultCableTrayConnectionType, value);
-    internal static ConnectionType bjk(AecbDbVarsAecbElecBase* p) => p->DefaultConduitConnectionType;
-    internal static int bjj(AecbDbVarsAecbElecBase* p, ConnectionType value) => Set(ref p->DefaultConduitConnectionType, value);
-    internal static bool bjc(AecbDbVarsAecbElecBase* p) => p->UseDefaultCableTrayLabelStyle1;
-    internal static void bjb(AecbDbVarsAecbElecBase* p, bool value) => p->UseDefaultCableTrayLabelStyle1 = value;
-    internal static int biy(AecbDbVarsAecbElecBase* p) => p->LayoutCableTrayLabelStyle1;
-    internal static int biw(AecbDbVarsAecbElecBase* p) => p->NumNodesCableTrayLabelStyle1;
-    internal static double biu(AecbDbVarsAecbElecBase* p) => p->DistanceCableTrayLabelStyle1;
-    internal static bool bis(AecbDbVarsAecbElecBase* p) => p->UseDefaultCableTrayLabelStyle2;
-    internal static void bir(AecbDbVarsAecbElecBase* p, bool value) => p->UseDefaultCableTrayLabelStyle2 = value;
-    internal static int bio(AecbDbVarsAecbElecBase* p) => p->LayoutCableTrayLabelStyle2;
-    internal static int bim(AecbDbVarsAecbElecBase* p) => p->NumNodesCableTrayLabelStyle2;
-    internal static double bik(AecbDbVarsAecbElecBase* p) => p->DistanceCableTrayLabelStyle2;
-    internal static bool bii(AecbDbVarsAecbElecBase* p) => p->UseDefaultConduitLabelStyle1;
-    internal static void bih(AecbDbVarsAecbElecBase* p, bool value) => p->UseDefaultConduitLabelStyle1 = value;
-    internal static int bie(AecbDbVarsAecbElecBase* p) => p->LayoutConduitLabelStyle1;
-    internal static int bic(AecbDbVarsAecbElecBase* p) => p->NumNodesConduitLabelStyle1;
-    internal static double bia(AecbDbVarsAecbElecBase* p) => p->DistanceConduitLabelStyle1;
-    internal static bool bhy(AecbDbVarsAecbElecBase* p) => p->UseDefaultConduitLabelStyle2;
-    internal static void bhx(AecbDbVarsAecbElecBase* p, bool value) => p->UseDefaultConduitLabelStyle2 = value;
-    internal static int bhu(AecbDbVarsAecbElecBase* p) => p->LayoutConduitLabelStyle2;
-    internal static int bhs(AecbDbVarsAecbElecBase* p) => p->NumNodesConduitLabelStyle2;
-    internal static double bhq(AecbDbVarsAecbElecBase* p) => p->DistanceConduitLabelStyle2;
-    internal static uint bho(AecbDbVarsAecbElecBase* p) => p->CircuitNamingVariableCollection;
-    internal static int bhn(AecbDbVarsAecbElecBase* p, uint value) => Set(ref p->CircuitNamingVariableCollection, value);
-    internal static short bhk(AecbDbVarsAecbElecBase* p) => p->CircuitNamingPrefixType;
-    internal static int bhj(AecbDbVarsAecbElecBase* p, short value) => Set(ref p->CircuitNamingPrefixType, value);
-    internal static short bhi(AecbDbVarsAecbElecBase* p) => p->CircuitNamingNumberingType;
-    internal static int bhh(AecbDbVarsAecbElecBase* p, short value) => Set(ref p->CircuitNamingNumberingType, value);
-    internal static uint bhg(AecbDbVarsAecbElecBase* p) => p->CircuitNamingStartNumber;
-    internal static int bhf(AecbDbVarsAecbElecBase* p, uint value) => Set(ref p->CircuitNamingStartNumber, value);
-    internal static bool bhe(AecbDbVarsAecbElecBase* p) => p->CircuitNamingUniqueNames;
-    internal static int bhd(AecbDbVarsAecbElecBase* p, bool value) => Set(ref p->CircuitNamingUniqueNames, value);
-    internal static uint bhc(AecbDbVarsAecbElecBase* p) => p->CircuitingVarCollection;
-    internal static int bhb(AecbDbVarsAecbElecBase* p, uint value) => Set(ref p->CircuitingVarCollection, value);
-    internal static short bha(AecbDbVarsAecbElecBase* p) => p->CircuitingLoadType;
-    internal static int bgz(AecbDbVarsAecbElecBase* p, short value) => Set(ref p->CircuitingLoadType, value);
-    internal static uint bgy(AecbDbVarsAecbElecBase* p) => p->CircuitingOverloadValue;
-    internal static int bgx(AecbDbVarsAecbElecBase* p, uint value) => Set(ref p->CircuitingOverloadValue, value);
-    internal static bool bgw(AecbDbVarsAecbElecBase* p) => p->CircuitingCheckOverload;
-    internal static int bgv(AecbDbVarsAecbElecBase* p, bool value) => Set(ref p->CircuitingCheckOverload, value);
-    internal static bool bgu(AecbDbVarsAecbElecBase* p) => p->CircuitingDisplayInCircuitManager;
-    internal static int bgt(AecbDbVarsAecbElecBase* p, bool value) => Set(ref p->CircuitingDisplayInCircuitManager, value);
-    internal static double bgs(AecbDbVarsAecbElecBase* p) => p->CircuitingTemperatureValue;
-    internal static int bgr(AecbDbVarsAecbElecBase* p, double value) => Set(ref p->CircuitingTemperatureValue, value);
-    internal static ushort bgo(AecbDbVarsAecbElecBase* p) => p->UsingElectricalObjects;
-    internal static int bgn(AecbDbVarsAecbElecBase* p, ushort value) => Set(ref p->UsingElectricalObjects, value);
-    internal static bool bgm(AecbDbVarsAecbElecBase* p) => p->ElbowDisplayStraightCenterLine;
-    internal static int bgl(AecbDbVarsAecbElecBase* p, bool value) => Set(ref p->ElbowDisplayStraightCenterLine, value);
-    internal static void bgk(AecbDbVarsAecbElecBase* p) => SavedElecVariables.CableTrayPattern = p->CableTrayPattern;
-    internal static void bgj(AecbDbVarsAecbElecBase* p) => SavedElecVariables.CableTrayPatternSpacing = p->CableTrayPatternSpacing;
-    internal static void bgi(AecbDbVarsAecbElecBase* p) => SavedElecVariables.DefaultCableTrayConnectionType = p->DefaultCableTrayConnectionType;
-    internal static void bgh(AecbDbVarsAecbElecBase* p) => SavedElecVariables.DefaultConduitConnectionType = p->DefaultConduitConnectionType;
-    internal static void bgg(AecbDbVarsAecbElecBase* p) => SavedElecVariables.CircuitNamingVariableCollection = p->CircuitNamingVariableCollection;
-    internal static void bgf(AecbDbVarsAecbElecBase* p) => SavedElecVariables.CircuitNamingPrefix = p->CircuitNamingPrefix;
-    internal static void bge(AecbDbVarsAecbElecBase* p) => SavedElecVariables.CircuitNamingPrefixType = p->CircuitNamingPrefixType;
-    internal static void bgd(AecbDbVarsAecbElecBase* p) => SavedElecVariables.CircuitNamingNumberingType = p->CircuitNamingNumberingType;
-    internal static void bgc(AecbDbVarsAecbElecBase* p) => SavedElecVariables.CircuitNamingStartNumber = p->CircuitNamingStartNumber;
-    internal static void bgb(AecbDbVarsAecbElecBase* p) => SavedElecVariables.CircuitNamingUniqueNames = p->CircuitNamingUniqueNames;
-    internal static void bga(AecbDbVarsAecbElecBase* p) => SavedElecVariables.CircuitingVarCollection = p->CircuitingVarCollection;
-    internal static void bfz(AecbDbVarsAecbElecBase* p) => SavedElecVariables.CircuitingLoadType = p->CircuitingLoadType;
-    internal static void bfy(AecbDbVarsAecbElecBase* p) => SavedElecVariables.CircuitingOverloadValue = p->CircuitingOverloadValue;
-    internal static void bfx(AecbDbVarsAecbElecBase* p) => SavedElecVariables.CircuitingCheckOverload = p->CircuitingCheckOverload;
-    internal static void bfw(AecbDbVarsAecbElecBase* p) => SavedElecVariables.CircuitingDisplayInCircuitManager = p->CircuitingDisplayInCircuitManager;
-    internal static void bfv(AecbDbVarsAecbElecBase* p) => SavedElecVariables.DefaultElectricalProjectDatabaseName = p->DefaultElectricalProjectDatabaseName;
-    internal static void bfu(AecbDbVarsAecbElecBase* p) => SavedElecVariables.CircuitingTemperatureValue = p->CircuitingTemperatureValue;
+    internal static BuiltInPattern GetCableTrayPattern(AecbDbVarsAecbElecBase* p) => p->CableTrayPattern;
+    internal static int SetCableTrayPattern(AecbDbVarsAecbElecBase* p, BuiltInPattern value) => Set(ref p->CableTrayPattern, value);
+    internal static double GetCableTrayPatternSpacing(AecbDbVarsAecbElecBase* p) => p->CableTrayPatternSpacing;
+    internal static int SetCableTrayPatternSpacing(AecbDbVarsAecbElecBase* p, double value) => Set(ref p->CableTrayPatternSpacing, value);
+    internal static ConnectionType GetDefaultCableTrayConnectionType(AecbDbVarsAecbElecBase* p) => p->DefaultCableTrayConnectionType;
+    internal static int SetDefaultCableTrayConnectionType(AecbDbVarsAecbElecBase* p, ConnectionType value) => Set(ref p->DefaultCableTrayConnectionType, value);
+    internal static ConnectionType GetDefaultConduitConnectionType(AecbDbVarsAecbElecBase* p) => p->DefaultConduitConnectionType;
+    internal static int SetDefaultConduitConnectionType(AecbDbVarsAecbElecBase* p, ConnectionType value) => Set(ref p->DefaultConduitConnectionType, value);
+    internal static bool GetUseDefaultCableTrayLabelStyle1(AecbDbVarsAecbElecBase* p) => p->UseDefaultCableTrayLabelStyle1;
+    internal static void SetUseDefaultCableTrayLabelStyle1(AecbDbVarsAecbElecBase* p, bool value) => p->UseDefaultCableTrayLabelStyle1 = value;
+    internal static int GetLayoutCableTrayLabelStyle1(AecbDbVarsAecbElecBase* p) => p->LayoutCableTrayLabelStyle1;
+    internal static int GetNumNodesCableTrayLabelStyle1(AecbDbVarsAecbElecBase* p) => p->NumNodesCableTrayLabelStyle1;
+    internal static double GetDistanceCableTrayLabelStyle1(AecbDbVarsAecbElecBase* p) => p->DistanceCableTrayLabelStyle1;
+    internal static bool GetUseDefaultCableTrayLabelStyle2(AecbDbVarsAecbElecBase* p) => p->UseDefaultCableTrayLabelStyle2;
+    internal static void SetUseDefaultCableTrayLabelStyle2(AecbDbVarsAecbElecBase* p, bool value) => p->UseDefaultCableTrayLabelStyle2 = value;
+    internal static int GetLayoutCableTrayLabelStyle2(AecbDbVarsAecbElecBase* p) => p->LayoutCableTrayLabelStyle2;
+    internal static int GetNumNodesCableTrayLabelStyle2(AecbDbVarsAecbElecBase* p) => p->NumNodesCableTrayLabelStyle2;
+    internal static double GetDistanceCableTrayLabelStyle2(AecbDbVarsAecbElecBase* p) => p->DistanceCableTrayLabelStyle2;
+    internal static bool GetUseDefaultConduitLabelStyle1(AecbDbVarsAecbElecBase* p) => p->UseDefaultConduitLabelStyle1;
+    internal static void SetUseDefaultConduitLabelStyle1(AecbDbVarsAecbElecBase* p, bool value) => p->UseDefaultConduitLabelStyle1 = value;
+    internal static int GetLayoutConduitLabelStyle1(AecbDbVarsAecbElecBase* p) => p->LayoutConduitLabelStyle1;
+    internal static int GetNumNodesConduitLabelStyle1(AecbDbVarsAecbElecBase* p) => p->NumNodesConduitLabelStyle1;
+    internal static double GetDistanceConduitLabelStyle1(AecbDbVarsAecbElecBase* p) => p->DistanceConduitLabelStyle1;
+    internal static bool GetUseDefaultConduitLabelStyle2(AecbDbVarsAecbElecBase* p) => p->UseDefaultConduitLabelStyle2;
+    internal static void SetUseDefaultConduitLabelStyle2(AecbDbVarsAecbElecBase* p, bool value) => p->UseDefaultConduitLabelStyle2 = value;
+    internal static int GetLayoutConduitLabelStyle2(AecbDbVarsAecbElecBase* p) => p->LayoutConduitLabelStyle2;
+    internal static int GetNumNodesConduitLabelStyle2(AecbDbVarsAecbElecBase* p) => p->NumNodesConduitLabelStyle2;
+    internal static double GetDistanceConduitLabelStyle2(AecbDbVarsAecbElecBase* p) => p->DistanceConduitLabelStyle2;
+    internal static uint GetCircuitNamingVariableCollection(AecbDbVarsAecbElecBase* p) => p->CircuitNamingVariableCollection;
+    internal static int SetCircuitNamingVariableCollection(AecbDbVarsAecbElecBase* p, uint value) => Set(ref p->CircuitNamingVariableCollection, value);
+    internal static short GetCircuitNamingPrefixType(AecbDbVarsAecbElecBase* p) => p->CircuitNamingPrefixType;
+    internal static int SetCircuitNamingPrefixType(AecbDbVarsAecbElecBase* p, short value) => Set(ref p->CircuitNamingPrefixType, value);
+    internal static short GetCircuitNamingNumberingType(AecbDbVarsAecbElecBase* p) => p->CircuitNamingNumberingType;
+    internal static int SetCircuitNamingNumberingType(AecbDbVarsAecbElecBase* p, short value) => Set(ref p->CircuitNamingNumberingType, value);
+    internal static uint GetCircuitNamingStartNumber(AecbDbVarsAecbElecBase* p) => p->CircuitNamingStartNumber;
+    internal static int SetCircuitNamingStartNumber(AecbDbVarsAecbElecBase* p, uint value) => Set(ref p->CircuitNamingStartNumber, value);
+    internal static bool GetCircuitNamingUniqueNames(AecbDbVarsAecbElecBase* p) => p->CircuitNamingUniqueNames;
+    internal static int SetCircuitNamingUniqueNames(AecbDbVarsAecbElecBase* p, bool value) => Set(ref p->CircuitNamingUniqueNames, value);
+    internal static uint GetCircuitingVarCollection(AecbDbVarsAecbElecBase* p) => p->CircuitingVarCollection;
+    internal static int SetCircuitingVarCollection(AecbDbVarsAecbElecBase* p, uint value) => Set(ref p->CircuitingVarCollection, value);
+    internal static short GetCircuitingLoadType(AecbDbVarsAecbElecBase* p) => p->CircuitingLoadType;
+    internal static int SetCircuitingLoadType(AecbDbVarsAecbElecBase* p, short value) => Set(ref p->CircuitingLoadType, value);
+    internal static uint GetCircuitingOverloadValue(AecbDbVarsAecbElecBase* p) => p->CircuitingOverloadValue;
+    internal static int SetCircuitingOverloadValue(AecbDbVarsAecbElecBase* p, uint value) => Set(ref p->CircuitingOverloadValue, value);
+    internal static bool GetCircuitingCheckOverload(AecbDbVarsAecbElecBase* p) => p->CircuitingCheckOverload;
+    internal static int SetCircuitingCheckOverload(AecbDbVarsAecbElecBase* p, bool value) => Set(ref p->CircuitingCheckOverload, value);
+    internal static bool GetCircuitingDisplayInCircuitManager(AecbDbVarsAecbElecBase* p) => p->CircuitingDisplayInCircuitManager;
+    internal static int SetCircuitingDisplayInCircuitManager(AecbDbVarsAecbElecBase* p, bool value) => Set(ref p->CircuitingDisplayInCircuitManager, value);
+    internal static double GetCircuitingTemperatureValue(AecbDbVarsAecbElecBase* p) => p->CircuitingTemperatureValue;
+    internal static int SetCircuitingTemperatureValue(AecbDbVarsAecbElecBase* p, double value) => Set(ref p->CircuitingTemperatureValue, value);
+    internal static ushort GetUsingElectricalObjects(AecbDbVarsAecbElecBase* p) => p->UsingElectricalObjects;
+    internal static int SetUsingElectricalObjects(AecbDbVarsAecbElecBase* p, ushort value) => Set(ref p->UsingElectricalObjects, value);
+    internal static bool GetElbowDisplayStraightCenterLine(AecbDbVarsAecbElecBase* p) => p->ElbowDisplayStraightCenterLine;
+    internal static int SetElbowDisplayStraightCenterLine(AecbDbVarsAecbElecBase* p, bool value) => Set(ref p->ElbowDisplayStraightCenterLine, value);
+    internal static void SaveCableTrayPattern(AecbDbVarsAecbElecBase* p) => SavedElecVariables.CableTrayPattern = p->CableTrayPattern;
+    internal static void SaveCableTrayPatternSpacing(AecbDbVarsAecbElecBase* p) => SavedElecVariables.CableTrayPatternSpacing = p->CableTrayPatternSpacing;
+    internal static void SaveDefaultCableTrayConnectionType(AecbDbVarsAecbElecBase* p) => SavedElecVariables.DefaultCableTrayConnectionType = p->DefaultCableTrayConnectionType;
+    internal static void SaveDefaultConduitConnectionType(AecbDbVarsAecbElecBase* p) => SavedElecVariables.DefaultConduitConnectionType = p->DefaultConduitConnectionType;
+    internal static void SaveCircuitNamingVariableCollection(AecbDbVarsAecbElecBase* p) => SavedElecVariables.CircuitNamingVariableCollection = p->CircuitNamingVariableCollection;
+    internal static void SaveCircuitNamingPrefix(AecbDbVarsAecbElecBase* p) => SavedElecVariables.CircuitNamingPrefix = p->CircuitNamingPrefix;
+    internal static void SaveCircuitNamingPrefixType(AecbDbVarsAecbElecBase* p) => SavedElecVariables.CircuitNamingPrefixType = p->CircuitNamingPrefixType;
+    internal static void SaveCircuitNamingNumberingType(AecbDbVarsAecbElecBase* p) => SavedElecVariables.CircuitNamingNumberingType = p->CircuitNamingNumberingType;
+    internal static void SaveCircuitNamingStartNumber(AecbDbVarsAecbElecBase* p) => SavedElecVariables.CircuitNamingStartNumber = p->CircuitNamingStartNumber;
+    internal static void SaveCircuitNamingUniqueNames(AecbDbVarsAecbElecBase* p) => SavedElecVariables.CircuitNamingUniqueNames = p->CircuitNamingUniqueNames;
+    internal static void SaveCircuitingVariableCollection(AecbDbVarsAecbElecBase* p) => SavedElecVariables.CircuitingVarCollection = p->CircuitingVarCollection;
+    internal static void SaveCircuitingLoadType(AecbDbVarsAecbElecBase* p) => SavedElecVariables.CircuitingLoadType = p->CircuitingLoadType;
+    internal static void SaveCircuitingOverloadValue(AecbDbVarsAecbElecBase* p) => SavedElecVariables.CircuitingOverloadValue = p->CircuitingOverloadValue;
+    internal static void SaveCircuitingCheckOverload(AecbDbVarsAecbElecBase* p) => SavedElecVariables.CircuitingCheckOverload = p->CircuitingCheckOverload;
+    internal static void SaveCircuitingDisplayInCircuitManager(AecbDbVarsAecbElecBase* p) => SavedElecVariables.CircuitingDisplayInCircuitManager = p->CircuitingDisplayInCircuitManager;
+    internal static void SaveDefaultElectricalProjectDatabaseName(AecbDbVarsAecbElecBase* p) => SavedElecVariables.DefaultElectricalProjectDatabaseName = p->DefaultElectricalProjectDatabaseName;
+    internal static void SaveCircuitingTemperatureValue(AecbDbVarsAecbElecBase* p) => SavedElecVariables.CircuitingTemperatureValue = p->CircuitingTemperatureValue;
 }
 
 namespace Autodesk.Aec.Building.Elec.DatabaseServices

@@ -28,7 +28,7 @@ public class Panel : MultiViewPartBase
     {
         var pImpObj = GetImpObj();
         var mvPartBase2 = (mvPartBase == null) ? null : ((AecbDbMvPartBase*)((DisposableWrapper)mvPartBase).UnmanagedObject.ToPointer());
-        var error = Module1.arh(pImpObj, mvPartBase2);
+        var error = Module1.ConvertPanelFrom(pImpObj, mvPartBase2);
         Interop.Check(error);
         GC.KeepAlive(this);
     }
@@ -39,13 +39,13 @@ public class Panel : MultiViewPartBase
     {
         get
         {
-            var result = Module1.are(GetImpObj());
+            var result = Module1.GetPanelRating(GetImpObj());
             GC.KeepAlive(this);
             return result;
         }
         set
         {
-            var error = Module1.ard(GetImpObj(), value);
+            var error = Module1.SetPanelRating(GetImpObj(), value);
             Interop.Check(error);
             GC.KeepAlive(this);
         }
@@ -56,13 +56,13 @@ public class Panel : MultiViewPartBase
     {
         get
         {
-            var result = (short)Module1.ara(GetImpObj());
+            var result = (short)Module1.GetPanelSlots(GetImpObj());
             GC.KeepAlive(this);
             return result;
         }
         set
         {
-            var error = Module1.aqz(GetImpObj(), (ushort)value);
+            var error = Module1.SetPanelSlots(GetImpObj(), (ushort)value);
             Interop.Check(error);
             GC.KeepAlive(this);
         }
@@ -73,13 +73,13 @@ public class Panel : MultiViewPartBase
     {
         get
         {
-            var result = Module1.aqy(GetImpObj());
+            var result = Module1.GetPanelPhaseType(GetImpObj());
             GC.KeepAlive(this);
             return result;
         }
         set
         {
-            Module1.aqx(GetImpObj(), value);
+            Module1.SetPanelPhaseType(GetImpObj(), value);
             GC.KeepAlive(this);
         }
     }
@@ -89,7 +89,7 @@ public class Panel : MultiViewPartBase
     {
         set
         {
-            var error = Module1.aqr(GetImpObj(), (AecbDbPanel.PanelWires)value);
+            var error = Module1.SetPanelWires(GetImpObj(), (AecbDbPanel.PanelWires)value);
             Interop.Check(error);
             GC.KeepAlive(this);
         }
@@ -100,7 +100,7 @@ public class Panel : MultiViewPartBase
     {
         set
         {
-            var error = Module1.aqp(GetImpObj(), value);
+            var error = Module1.SetPanelMainSize(GetImpObj(), value);
             Interop.Check(error);
             GC.KeepAlive(this);
         }
@@ -111,7 +111,7 @@ public class Panel : MultiViewPartBase
     {
         set
         {
-            var error = Module1.aqn(GetImpObj(), value);
+            var error = Module1.SetPanelDesignCapacity(GetImpObj(), value);
             Interop.Check(error);
             GC.KeepAlive(this);
         }
@@ -122,7 +122,7 @@ public class Panel : MultiViewPartBase
     {
         set
         {
-            var error = Module1.aqj(GetImpObj(), (AecbDbPanel.PanelMounting)value);
+            var error = Module1.SetPanelMounting(GetImpObj(), (AecbDbPanel.PanelMounting)value);
             Interop.Check(error);
             GC.KeepAlive(this);
         }
@@ -133,7 +133,7 @@ public class Panel : MultiViewPartBase
     {
         set
         {
-            var error = Module1.aqh(GetImpObj(), value);
+            var error = Module1.SetPanelAICRating(GetImpObj(), value);
             Interop.Check(error);
             GC.KeepAlive(this);
         }
@@ -144,7 +144,7 @@ public class Panel : MultiViewPartBase
     {
         set
         {
-            var error = Module1.aqd(GetImpObj(), (AecbDbPanel.PanelMainType)value);
+            var error = Module1.SetPanelMainType(GetImpObj(), (AecbDbPanel.PanelMainType)value);
             Interop.Check(error);
             GC.KeepAlive(this);
         }

@@ -26,13 +26,13 @@ public class PanelStyle : MultiViewPartBaseDefinition
     {
         get
         {
-            var result = Module1.ark(GetImpObj());
+            var result = Module1.GetPanelStyleType(GetImpObj());
             GC.KeepAlive(this);
             return result;
         }
         set
         {
-            Module1.arj(GetImpObj(), value);
+            Module1.SetPanelStyleType(GetImpObj(), value);
             GC.KeepAlive(this);
         }
     }

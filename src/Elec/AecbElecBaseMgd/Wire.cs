@@ -37,7 +37,7 @@ public class Wire : MultiSegment
     {
         var pImpObj = GetImpObj();
         var multiSegment2 = (multiSegment == null) ? null : ((AecbDbMultiSegment*)((DisposableWrapper)multiSegment).UnmanagedObject.ToPointer());
-        var error = Module1.ase(pImpObj, multiSegment2);
+        var error = Module1.ConvertWireFrom(pImpObj, multiSegment2);
         Interop.Check(error);
         GC.KeepAlive(this);
     }
@@ -48,14 +48,14 @@ public class Wire : MultiSegment
         [return: MarshalAs(UnmanagedType.U1)]
         get
         {
-            var result = Module1.asd(GetImpObj());
+            var result = Module1.GetWireDisplayTickMarks(GetImpObj());
             GC.KeepAlive(this);
             return result;
         }
         [param: MarshalAs(UnmanagedType.U1)]
         set
         {
-            var error = Module1.asc(GetImpObj(), value);
+            var error = Module1.SetWireDisplayTickMarks(GetImpObj(), value);
             Interop.Check(error);
             GC.KeepAlive(this);
         }
@@ -67,14 +67,14 @@ public class Wire : MultiSegment
         [return: MarshalAs(UnmanagedType.U1)]
         get
         {
-            var result = Module1.asb(GetImpObj());
+            var result = Module1.GetWireHomeRun(GetImpObj());
             GC.KeepAlive(this);
             return result;
         }
         [param: MarshalAs(UnmanagedType.U1)]
         set
         {
-            var error = Module1.asa(GetImpObj(), value);
+            var error = Module1.SetWireHomeRun(GetImpObj(), value);
             Interop.Check(error);
             GC.KeepAlive(this);
         }
@@ -182,7 +182,7 @@ public sealed class WireAnnotationTickCollection : IList
     {
         var pImpObj = m_pWire.GetImpObj();
         var pTick = item.GetImpObj();
-        var error = Module1.awd(pImpObj, pTick);
+        var error = Module1.AddWireTick(pImpObj, pTick);
         Interop.Check(error);
         Interop.SetAutoDelete(item, autoDelete: false);
         GC.KeepAlive(this);
@@ -245,7 +245,7 @@ public sealed class WireAnnotationTickCollection : IList
     {
         get
         {
-            var result = Module1.awf(m_pWire.GetImpObj());
+            var result = Module1.GetWireTickCount(m_pWire.GetImpObj());
             GC.KeepAlive(this);
             return result;
         }
@@ -273,7 +273,7 @@ public sealed class WireAnnotationTickCollection : IList
             var num = Count;
             if (index >= 0 && index < num)
             {
-                var impObj = Module1.awe(m_pWire.GetImpObj(), index);
+                var impObj = Module1.GetWireTick(m_pWire.GetImpObj(), index);
                 if (impObj != null)
                 {
                     var result = (WireAnnotationTick)RXObject.Create((IntPtr)(void*)impObj, false);
@@ -296,7 +296,7 @@ public sealed class WireAnnotationTickCollection : IList
         var num = Count;
         if (index >= 0 && index < num)
         {
-            Module1.awc(m_pWire.GetImpObj(), index);
+            Module1.RemoveWireTickAt(m_pWire.GetImpObj(), index);
             GC.KeepAlive(this);
             return;
         }
@@ -305,7 +305,7 @@ public sealed class WireAnnotationTickCollection : IList
 
     public unsafe void Clear()
     {
-        Module1.awb(m_pWire.GetImpObj());
+        Module1.ClearWireTicks(m_pWire.GetImpObj());
         GC.KeepAlive(this);
     }
 }

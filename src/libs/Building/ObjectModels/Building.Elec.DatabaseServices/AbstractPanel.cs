@@ -37,7 +37,7 @@ namespace Autodesk.Aec.Building.Elec
             if (ReferenceEquals(abstractPanelLeft, null) && ReferenceEquals(abstractPanelRight, null))
                 return true;
 
-            return global::Module1.beh(abstractPanelLeft.GetImpObj(), abstractPanelRight.GetImpObj());
+            return global::Module1.AbstractPanelEquals(abstractPanelLeft.GetImpObj(), abstractPanelRight.GetImpObj());
         }
 
         /// <summary>
@@ -52,7 +52,7 @@ namespace Autodesk.Aec.Building.Elec
             if (ReferenceEquals(abstractPanelLeft, null) && ReferenceEquals(abstractPanelRight, null))
                 return false;
 
-            return global::Module1.beg(abstractPanelLeft.GetImpObj(), abstractPanelRight.GetImpObj());
+            return global::Module1.AbstractPanelNotEquals(abstractPanelLeft.GetImpObj(), abstractPanelRight.GetImpObj());
         }
 
         /// <summary>
@@ -62,7 +62,7 @@ namespace Autodesk.Aec.Building.Elec
         {
             if (!ReferenceEquals(abstractPanelLeft, null) && !ReferenceEquals(abstractPanelRight, null))
             {
-                return global::Module1.bef(abstractPanelLeft.GetImpObj(), abstractPanelRight.GetImpObj());
+                return global::Module1.AbstractPanelLessThan(abstractPanelLeft.GetImpObj(), abstractPanelRight.GetImpObj());
             }
             else
                 throw new ArgumentNullException();
@@ -85,7 +85,7 @@ namespace Autodesk.Aec.Building.Elec
             get
             {
                 int num;
-                if (global::Module1.aeh(this.GetImpObj()))
+                if (global::Module1.IsExternalPanel(this.GetImpObj()))
                 {
                     num = 1;
                 }
@@ -107,7 +107,7 @@ namespace Autodesk.Aec.Building.Elec
             get
             {
                 int num;
-                if (global::Module1.aeg(this.GetImpObj()))
+                if (global::Module1.IsLocalUnassignPanel(this.GetImpObj()))
                 {
                     num = 1;
                 }
@@ -129,7 +129,7 @@ namespace Autodesk.Aec.Building.Elec
             get
             {
                 int num;
-                if (global::Module1.aef(this.GetImpObj()))
+                if (global::Module1.IsExternalUnassignPanel(this.GetImpObj()))
                 {
                     num = 1;
                 }
@@ -151,7 +151,7 @@ namespace Autodesk.Aec.Building.Elec
             get
             {
                 int num;
-                if (global::Module1.aee(this.GetImpObj()))
+                if (global::Module1.IsUnassignPanel(this.GetImpObj()))
                 {
                     num = 1;
                 }
@@ -169,7 +169,7 @@ namespace Autodesk.Aec.Building.Elec
             var cpp = this.GetImpObj();
             if (cpp != null)
             {
-                global::Module1.acv((global::AecbElecAbstractPanel*)cpp, 1u);
+                global::Module1.DeleteAbstractPanel((global::AecbElecAbstractPanel*)cpp, 1u);
             }
             global::System.GC.KeepAlive(this);
         }

@@ -38,7 +38,7 @@ namespace Autodesk.Aec.Building.Elec
         {
             get
             {
-                var ret = global::Module1.ayx(this.GetImpObj());
+                var ret = global::Module1.GetDevicesInCircuitCount(this.GetImpObj());
                 global::System.GC.KeepAlive(this);
                 return ret;
             }
@@ -52,7 +52,7 @@ namespace Autodesk.Aec.Building.Elec
         {
             get
             {
-                var ret = global::Module1.ayw(this.GetImpObj());
+                var ret = global::Module1.GetLightingLoadInCircuit(this.GetImpObj());
                 global::System.GC.KeepAlive(this);
                 return ret;
             }
@@ -66,7 +66,7 @@ namespace Autodesk.Aec.Building.Elec
         {
             get
             {
-                var ret = global::Module1.ayv(this.GetImpObj());
+                var ret = global::Module1.GetReceptacleLoadInCircuit(this.GetImpObj());
                 global::System.GC.KeepAlive(this);
                 return ret;
             }
@@ -80,7 +80,7 @@ namespace Autodesk.Aec.Building.Elec
         {
             get
             {
-                var ret = global::Module1.ayu(this.GetImpObj());
+                var ret = global::Module1.GetOtherLoadInCircuit(this.GetImpObj());
                 global::System.GC.KeepAlive(this);
                 return ret;
             }
@@ -94,7 +94,7 @@ namespace Autodesk.Aec.Building.Elec
         {
             get
             {
-                var ret = global::Module1.ayt(this.GetImpObj());
+                var ret = global::Module1.GetTotalLoadInCircuit(this.GetImpObj());
                 global::System.GC.KeepAlive(this);
                 return ret;
             }
@@ -108,7 +108,7 @@ namespace Autodesk.Aec.Building.Elec
         {
             get
             {
-                var ret = global::Module1.ays(this.GetImpObj());
+                var ret = global::Module1.GetEstimatedLoadInCircuit(this.GetImpObj());
                 global::System.GC.KeepAlive(this);
                 return ret;
             }
@@ -123,7 +123,7 @@ namespace Autodesk.Aec.Building.Elec
             get
             {
                 this.GetImpObj();
-                var ret = global::Module1.ayb();
+                var ret = global::Module1.GetVoltageUndefined();
                 global::System.GC.KeepAlive(this);
                 return ret;
             }
@@ -138,7 +138,7 @@ namespace Autodesk.Aec.Building.Elec
             get
             {
                 this.GetImpObj();
-                var ret = global::Module1.axz();
+                var ret = global::Module1.GetVoltageByCircuit();
                 global::System.GC.KeepAlive(this);
                 return ret;
             }
@@ -153,7 +153,7 @@ namespace Autodesk.Aec.Building.Elec
             get
             {
                 this.GetImpObj();
-                var ret = global::Module1.axx();
+                var ret = global::Module1.GetNoOfPolesUndefined();
                 global::System.GC.KeepAlive(this);
                 return ret;
             }
@@ -168,7 +168,7 @@ namespace Autodesk.Aec.Building.Elec
             get
             {
                 this.GetImpObj();
-                var ret = global::Module1.axv();
+                var ret = global::Module1.GetNoOfPolesByCircuit();
                 global::System.GC.KeepAlive(this);
                 return ret;
             }

@@ -38,7 +38,7 @@ namespace Autodesk.Aec.Building.Elec
                 ptr2 = null;
             }
             AcDbDatabase* ptr3 = ptr2;
-            Module1.bdx((AecbCircuitDataIdMapping*)ptr, ptr3);
+            Module1.CloneDefinitions((AecbCircuitDataIdMapping*)ptr, ptr3);
             global::System.GC.KeepAlive(this);
         }
 
@@ -47,7 +47,7 @@ namespace Autodesk.Aec.Building.Elec
             var cpp = this.GetImpObj();
             if (cpp != null)
             {
-                global::Module1.bdw((AcDbIdMapping*)cpp);
+                global::Module1.DestroyIdMapping((AcDbIdMapping*)cpp);
                 global::Module1.delete((void*)cpp, 16uL);
             }
             global::System.GC.KeepAlive(this);

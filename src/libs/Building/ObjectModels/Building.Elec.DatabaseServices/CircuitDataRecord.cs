@@ -32,7 +32,7 @@ namespace Autodesk.Aec.Building.Elec
             global::AecbCircuitDataRecord* ptr = this.GetImpObj();
             global::AecbCircuitDataRecord* ptr2 = record.GetImpObj();
             int num;
-            if (global::Module1.aze((AecbCircuitDataRecord*)ptr, (AecbCircuitDataRecord*)ptr2))
+            if (global::Module1.CompareWithoutIndex((AecbCircuitDataRecord*)ptr, (AecbCircuitDataRecord*)ptr2))
             {
                 num = 1;
             }
@@ -54,7 +54,7 @@ namespace Autodesk.Aec.Building.Elec
             {
                 var pPanelwDataValueOwner = this.GetImpObj();
                 global::AecbCircuitDataValue* cpp = value.GetImpObj();
-                global::Module1.axu((global::AecbCircuitDataValue*)pPanelwDataValueOwner, (global::AecbCircuitDataValue*)cpp);
+                global::Module1.CopyCircuitDataValue((global::AecbCircuitDataValue*)pPanelwDataValueOwner, (global::AecbCircuitDataValue*)cpp);
                 global::System.GC.KeepAlive(this);
             }
         }
@@ -66,7 +66,7 @@ namespace Autodesk.Aec.Building.Elec
         public unsafe void CopyFrom(CircuitDataValue circuitDataValue)
         {
             global::AecbCircuitDataValue* cpp = circuitDataValue.GetImpObj();
-            global::Module1.azb(this.GetImpObj(), cpp);
+            global::Module1.CopyCircuitDataRecordFrom(this.GetImpObj(), cpp);
             global::System.GC.KeepAlive(this);
         }
 
@@ -76,7 +76,7 @@ namespace Autodesk.Aec.Building.Elec
                 return ReferenceEquals(oneRecord, otherRecord);
             else
             {
-                return global::Module1.azc(oneRecord.GetImpObj(), otherRecord.GetImpObj());
+                return global::Module1.CircuitDataRecordEquals(oneRecord.GetImpObj(), otherRecord.GetImpObj());
             }
         }
 

@@ -33,7 +33,7 @@ namespace Autodesk.Aec.Building.Elec
                 return ReferenceEquals(oneDataValue, otherDataValue);
             else
             {
-                return global::Module1.azt(oneDataValue.GetImpObj(), otherDataValue.GetImpObj());
+                return global::Module1.CircuitDataValueEquals(oneDataValue.GetImpObj(), otherDataValue.GetImpObj());
             }
         }
 
@@ -52,7 +52,7 @@ namespace Autodesk.Aec.Building.Elec
 
         public unsafe void ClearAllRawData()
         {
-            global::Module1.azo(this.GetImpObj());
+            global::Module1.ClearAllRawData(this.GetImpObj());
             global::System.GC.KeepAlive(this);
         }
 
@@ -64,7 +64,7 @@ namespace Autodesk.Aec.Building.Elec
         {
             global::AecbCircuitDataValue* Pointer1 = this.GetImpObj();
             global::AecbCircuitDataValue* Pointer2 = dataValue.GetImpObj();
-            global::Module1.azn((global::AecbCircuitDataValue*)Pointer1, (global::AecbCircuitDataValue*)Pointer2, (global::AecbElecPanelSlotTable.ElecPhase)mappedPhase1, (global::AecbElecPanelSlotTable.ElecPhase)mappedPhase2, (global::AecbElecPanelSlotTable.ElecPhase)mappedPhase3, includePanelConnection);
+            global::Module1.AddDataValue((global::AecbCircuitDataValue*)Pointer1, (global::AecbCircuitDataValue*)Pointer2, (global::AecbElecPanelSlotTable.ElecPhase)mappedPhase1, (global::AecbElecPanelSlotTable.ElecPhase)mappedPhase2, (global::AecbElecPanelSlotTable.ElecPhase)mappedPhase3, includePanelConnection);
             global::System.GC.KeepAlive(this);
         }
 
@@ -75,7 +75,7 @@ namespace Autodesk.Aec.Building.Elec
         {
             global::AecbCircuitDataValue* Pointer1 = this.GetImpObj();
             global::AecbCircuitDataValue* Pointer2 = dataValue.GetImpObj();
-            global::Module1.azn((global::AecbCircuitDataValue*)Pointer1, (global::AecbCircuitDataValue*)Pointer2, (global::AecbElecPanelSlotTable.ElecPhase)mappedPhase1, (global::AecbElecPanelSlotTable.ElecPhase)mappedPhase2, (global::AecbElecPanelSlotTable.ElecPhase)mappedPhase3, true);
+            global::Module1.AddDataValue((global::AecbCircuitDataValue*)Pointer1, (global::AecbCircuitDataValue*)Pointer2, (global::AecbElecPanelSlotTable.ElecPhase)mappedPhase1, (global::AecbElecPanelSlotTable.ElecPhase)mappedPhase2, (global::AecbElecPanelSlotTable.ElecPhase)mappedPhase3, true);
             global::System.GC.KeepAlive(this);
         }
 
@@ -87,7 +87,7 @@ namespace Autodesk.Aec.Building.Elec
         {
             global::AecbCircuitDataValue* cpp = this.GetImpObj();
             global::AecbElecAbstractPanel* panelPtr = abstractPanel.GetImpObj();
-            global::Module1.azk(cpp, panelPtr);
+            global::Module1.RemoveAbstractPanel(cpp, panelPtr);
             global::System.GC.KeepAlive(this);
         }
 
@@ -96,7 +96,7 @@ namespace Autodesk.Aec.Building.Elec
         /// </summary>
         public unsafe void CalculateDemandLoad()
         {
-            global::Module1.azj(this.GetImpObj());
+            global::Module1.CalculateDemandLoad(this.GetImpObj());
             global::System.GC.KeepAlive(this);
         }
 
@@ -105,7 +105,7 @@ namespace Autodesk.Aec.Building.Elec
         /// </summary>
         public unsafe void CalculateLoad()
         {
-            global::Module1.azi(this.GetImpObj());
+            global::Module1.CalculateLoad(this.GetImpObj());
             global::System.GC.KeepAlive(this);
         }
 
@@ -127,7 +127,7 @@ namespace Autodesk.Aec.Building.Elec
                 missingIds = null;
             }
             global::AecbCircuitDataIdMapping* cpp2 = idMapping.GetImpObj();
-            global::Module1.azh(cpp, cpp2, missingIds);
+            global::Module1.TranslateLoadCategoryId(cpp, cpp2, missingIds);
             global::System.GC.KeepAlive(this);
         }
     }

@@ -22,9 +22,9 @@ namespace Autodesk.Aec.Building.Elec.DatabaseServices
         internal unsafe CircuitInformation(global::AecRmCString* panelName, global::AecRmCString* projectDatabase, Handle handle)
         {
             global::ComponentKey* nativeString = (global::ComponentKey*)panelName;
-            PanelName = new string(global::Module1.apr(nativeString));
+            PanelName = new string(global::Module1.GetStringBuffer(nativeString));
             nativeString = (global::ComponentKey*)projectDatabase;
-            ProjectDatabase = new string(global::Module1.apr(nativeString));
+            ProjectDatabase = new string(global::Module1.GetStringBuffer(nativeString));
             Handle = handle;
         }
     }

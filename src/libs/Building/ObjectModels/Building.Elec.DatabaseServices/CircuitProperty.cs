@@ -34,7 +34,7 @@ namespace Autodesk.Aec.Building.Elec
         {
             get
             {
-                var val = global::Module1.bab(this.GetImpObj());
+                var val = global::Module1.GetCircuitPropertyContext(this.GetImpObj());
                 global::System.GC.KeepAlive(this);
                 return (global::Autodesk.Aec.Building.DatabaseServices.Context)val;
             }
@@ -48,7 +48,7 @@ namespace Autodesk.Aec.Building.Elec
         {
             get
             {
-                var val = global::Module1.baa(this.GetImpObj());
+                var val = global::Module1.GetCircuitPropertyType(this.GetImpObj());
                 global::System.GC.KeepAlive(this);
                 return (DataType)val;
             }
@@ -62,7 +62,7 @@ namespace Autodesk.Aec.Building.Elec
         {
             get
             {
-                var val = global::Module1.azz(this.GetImpObj());
+                var val = global::Module1.GetCircuitPropertyDouble(this.GetImpObj());
                 global::System.GC.KeepAlive(this);
                 return val;
             }
@@ -76,7 +76,7 @@ namespace Autodesk.Aec.Building.Elec
         {
             get
             {
-                var val = global::Module1.azy(this.GetImpObj());
+                var val = global::Module1.GetCircuitPropertyInt(this.GetImpObj());
                 global::System.GC.KeepAlive(this);
                 return val;
             }
@@ -94,7 +94,7 @@ namespace Autodesk.Aec.Building.Elec
             var cpp = this.GetImpObj();
             if (cpp != null)
             {
-                global::Module1.axb((global::AecbCircuitProperty*)cpp);
+                global::Module1.DestroyCircuitProperty((global::AecbCircuitProperty*)cpp);
                 global::Module1.delete((void*)cpp, 40uL);
             }
             global::System.GC.KeepAlive(this);

@@ -15,7 +15,7 @@ namespace Autodesk.Aec.Building.Elec
         /// </summary>
         public static unsafe bool IsJunctionBox(Autodesk.Aec.Building.Elec.DatabaseServices.Device device)
         {
-            return global::Module1.ayn(device.GetImpObj());
+            return global::Module1.IsJunctionBox(device.GetImpObj());
         }
 
         /// <summary>
@@ -25,7 +25,7 @@ namespace Autodesk.Aec.Building.Elec
         /// <param name="typeSecond">Second system type.</param>
         public static bool ConnectionCheckBySystemType(SystemType typeFirst, SystemType typeSecond)
         {
-            return global::Module1.ayd(typeFirst, typeSecond);
+            return global::Module1.ConnectionCheckBySystemType(typeFirst, typeSecond);
         }
 
         /// <summary>
@@ -33,7 +33,7 @@ namespace Autodesk.Aec.Building.Elec
         /// </summary>
         public static bool VoltageIsUndefined(double voltage)
         {
-            return global::Module1.aya(voltage);
+            return global::Module1.VoltageIsUndefined(voltage);
         }
 
         /// <summary>
@@ -41,7 +41,7 @@ namespace Autodesk.Aec.Building.Elec
         /// </summary>
         public static bool VoltageIsByCircuit(double voltage)
         {
-            return global::Module1.axy(voltage);
+            return global::Module1.VoltageIsByCircuit(voltage);
         }
 
         /// <summary>
@@ -49,7 +49,7 @@ namespace Autodesk.Aec.Building.Elec
         /// </summary>
         public static bool NoOfPolesIsUndefined(int noOfPoles)
         {
-            return global::Module1.axw(noOfPoles);
+            return global::Module1.NoOfPolesIsUndefined(noOfPoles);
         }
 
         /// <summary>
@@ -57,7 +57,7 @@ namespace Autodesk.Aec.Building.Elec
         /// </summary>
         public static bool NoOfPolesIsByCircuit(int noOfPoles)
         {
-            return global::Module1.axs(noOfPoles);
+            return global::Module1.NoOfPolesIsByCircuit(noOfPoles);
         }
 
         /// <summary>
@@ -69,7 +69,7 @@ namespace Autodesk.Aec.Building.Elec
         /// <returns>True if within range.</returns>
         public static bool IsInRangeOfVoltageDefinitions(int noOfPoles, double voltage, double voltageDefinitionValue)
         {
-            return global::Module1.axj(noOfPoles, voltage, voltageDefinitionValue);
+            return global::Module1.IsInRangeOfVoltageDefinitions(noOfPoles, voltage, voltageDefinitionValue);
         }
     }
 }

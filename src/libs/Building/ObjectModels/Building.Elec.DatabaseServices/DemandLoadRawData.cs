@@ -53,7 +53,7 @@ namespace Autodesk.Aec.Building.Elec
             if (ReferenceEquals(rawDataLeft, null) && ReferenceEquals(rawDataRight, null))
                 return true;
 
-            return global::Module1.bek(rawDataLeft.GetImpObj(), rawDataRight.GetImpObj());
+            return global::Module1.DemandLoadRawDataEquals(rawDataLeft.GetImpObj(), rawDataRight.GetImpObj());
         }
 
         public static unsafe bool operator !=(DemandLoadRawData rawDataLeft, DemandLoadRawData rawDataRight)
@@ -65,7 +65,7 @@ namespace Autodesk.Aec.Building.Elec
             if (ReferenceEquals(rawDataLeft, null) && ReferenceEquals(rawDataRight, null))
                 return false;
 
-            return global::Module1.bej(rawDataLeft.GetImpObj(), rawDataRight.GetImpObj());
+            return global::Module1.DemandLoadRawDataNotEquals(rawDataLeft.GetImpObj(), rawDataRight.GetImpObj());
         }
 
         protected override unsafe void DeleteUnmanagedObject()
@@ -73,7 +73,7 @@ namespace Autodesk.Aec.Building.Elec
             var cpp = this.GetImpObj();
             if (cpp != null)
             {
-                global::Module1.ach((global::AecbElecDemandLoadRawData*)cpp);
+                global::Module1.DestroyDemandLoadRawData((global::AecbElecDemandLoadRawData*)cpp);
                 global::Module1.delete((void*)cpp, 160uL);
             }
             global::System.GC.KeepAlive(this);

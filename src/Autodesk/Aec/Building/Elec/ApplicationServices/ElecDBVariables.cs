@@ -29,13 +29,13 @@ public class ElecDBVariables : DBVariables
 	{
 		get
 		{
-			BuiltInPattern result = Module1.bjs(GetImpObj());
+			BuiltInPattern result = Module1.GetCableTrayPattern(GetImpObj());
 			GC.KeepAlive(this);
 			return result;
 		}
 		set
 		{
-			Interop.Check((int)Module1.bjr(GetImpObj(), value));
+			Interop.Check((int)Module1.SetCableTrayPattern(GetImpObj(), value));
 			GC.KeepAlive(this);
 		}
 	}
@@ -45,13 +45,13 @@ public class ElecDBVariables : DBVariables
 	{
 		get
 		{
-			double result = Module1.bjq(GetImpObj());
+			double result = Module1.GetCableTrayPatternSpacing(GetImpObj());
 			GC.KeepAlive(this);
 			return result;
 		}
 		set
 		{
-			Interop.Check((int)Module1.bjp(GetImpObj(), value));
+			Interop.Check((int)Module1.SetCableTrayPatternSpacing(GetImpObj(), value));
 			GC.KeepAlive(this);
 		}
 	}
@@ -61,13 +61,13 @@ public class ElecDBVariables : DBVariables
 	{
 		get
 		{
-			ConnectionType result = Module1.bjo(GetImpObj());
+			ConnectionType result = Module1.GetDefaultCableTrayConnectionType(GetImpObj());
 			GC.KeepAlive(this);
 			return result;
 		}
 		set
 		{
-			Interop.Check((int)Module1.bjn(GetImpObj(), value));
+			Interop.Check((int)Module1.SetDefaultCableTrayConnectionType(GetImpObj(), value));
 			GC.KeepAlive(this);
 		}
 	}
@@ -77,13 +77,13 @@ public class ElecDBVariables : DBVariables
 	{
 		get
 		{
-			ConnectionType result = Module1.bjk(GetImpObj());
+			ConnectionType result = Module1.GetDefaultConduitConnectionType(GetImpObj());
 			GC.KeepAlive(this);
 			return result;
 		}
 		set
 		{
-			Interop.Check((int)Module1.bjj(GetImpObj(), value));
+			Interop.Check((int)Module1.SetDefaultConduitConnectionType(GetImpObj(), value));
 			GC.KeepAlive(this);
 		}
 	}
@@ -94,14 +94,14 @@ public class ElecDBVariables : DBVariables
 		[return: MarshalAs(UnmanagedType.U1)]
 		get
 		{
-			int result = (Module1.bjc(GetImpObj()) ? 1 : 0);
+			int result = (Module1.GetUseDefaultCableTrayLabelStyle1(GetImpObj()) ? 1 : 0);
 			GC.KeepAlive(this);
 			return (byte)result != 0;
 		}
 		[param: MarshalAs(UnmanagedType.U1)]
 		set
 		{
-			Module1.bjb(GetImpObj(), value);
+			Module1.SetUseDefaultCableTrayLabelStyle1(GetImpObj(), value);
 			GC.KeepAlive(this);
 		}
 	}
@@ -111,7 +111,7 @@ public class ElecDBVariables : DBVariables
 	{
 		get
 		{
-			int result = Module1.biy(GetImpObj());
+			int result = Module1.GetLayoutCableTrayLabelStyle1(GetImpObj());
 			GC.KeepAlive(this);
 			return result;
 		}
@@ -122,7 +122,7 @@ public class ElecDBVariables : DBVariables
 	{
 		get
 		{
-			int result = Module1.biw(GetImpObj());
+			int result = Module1.GetNumNodesCableTrayLabelStyle1(GetImpObj());
 			GC.KeepAlive(this);
 			return result;
 		}
@@ -133,7 +133,7 @@ public class ElecDBVariables : DBVariables
 	{
 		get
 		{
-			double result = Module1.biu(GetImpObj());
+			double result = Module1.GetDistanceCableTrayLabelStyle1(GetImpObj());
 			GC.KeepAlive(this);
 			return result;
 		}
@@ -145,14 +145,14 @@ public class ElecDBVariables : DBVariables
 		[return: MarshalAs(UnmanagedType.U1)]
 		get
 		{
-			int result = (Module1.bis(GetImpObj()) ? 1 : 0);
+			int result = (Module1.GetUseDefaultCableTrayLabelStyle2(GetImpObj()) ? 1 : 0);
 			GC.KeepAlive(this);
 			return (byte)result != 0;
 		}
 		[param: MarshalAs(UnmanagedType.U1)]
 		set
 		{
-			Module1.bir(GetImpObj(), value);
+			Module1.SetUseDefaultCableTrayLabelStyle2(GetImpObj(), value);
 			GC.KeepAlive(this);
 		}
 	}
@@ -162,7 +162,7 @@ public class ElecDBVariables : DBVariables
 	{
 		get
 		{
-			int result = Module1.bio(GetImpObj());
+			int result = Module1.GetLayoutCableTrayLabelStyle2(GetImpObj());
 			GC.KeepAlive(this);
 			return result;
 		}
@@ -173,7 +173,7 @@ public class ElecDBVariables : DBVariables
 	{
 		get
 		{
-			int result = Module1.bim(GetImpObj());
+			int result = Module1.GetNumNodesCableTrayLabelStyle2(GetImpObj());
 			GC.KeepAlive(this);
 			return result;
 		}
@@ -184,7 +184,7 @@ public class ElecDBVariables : DBVariables
 	{
 		get
 		{
-			double result = Module1.bik(GetImpObj());
+			double result = Module1.GetDistanceCableTrayLabelStyle2(GetImpObj());
 			GC.KeepAlive(this);
 			return result;
 		}
@@ -196,14 +196,14 @@ public class ElecDBVariables : DBVariables
 		[return: MarshalAs(UnmanagedType.U1)]
 		get
 		{
-			int result = (Module1.bii(GetImpObj()) ? 1 : 0);
+			int result = (Module1.GetUseDefaultConduitLabelStyle1(GetImpObj()) ? 1 : 0);
 			GC.KeepAlive(this);
 			return (byte)result != 0;
 		}
 		[param: MarshalAs(UnmanagedType.U1)]
 		set
 		{
-			Module1.bih(GetImpObj(), value);
+			Module1.SetUseDefaultConduitLabelStyle1(GetImpObj(), value);
 			GC.KeepAlive(this);
 		}
 	}
@@ -213,7 +213,7 @@ public class ElecDBVariables : DBVariables
 	{
 		get
 		{
-			int result = Module1.bie(GetImpObj());
+			int result = Module1.GetLayoutConduitLabelStyle1(GetImpObj());
 			GC.KeepAlive(this);
 			return result;
 		}
@@ -224,7 +224,7 @@ public class ElecDBVariables : DBVariables
 	{
 		get
 		{
-			int result = Module1.bic(GetImpObj());
+			int result = Module1.GetNumNodesConduitLabelStyle1(GetImpObj());
 			GC.KeepAlive(this);
 			return result;
 		}
@@ -235,7 +235,7 @@ public class ElecDBVariables : DBVariables
 	{
 		get
 		{
-			double result = Module1.bia(GetImpObj());
+			double result = Module1.GetDistanceConduitLabelStyle1(GetImpObj());
 			GC.KeepAlive(this);
 			return result;
 		}
@@ -247,14 +247,14 @@ public class ElecDBVariables : DBVariables
 		[return: MarshalAs(UnmanagedType.U1)]
 		get
 		{
-			int result = (Module1.bhy(GetImpObj()) ? 1 : 0);
+			int result = (Module1.GetUseDefaultConduitLabelStyle2(GetImpObj()) ? 1 : 0);
 			GC.KeepAlive(this);
 			return (byte)result != 0;
 		}
 		[param: MarshalAs(UnmanagedType.U1)]
 		set
 		{
-			Module1.bhx(GetImpObj(), value);
+			Module1.SetUseDefaultConduitLabelStyle2(GetImpObj(), value);
 			GC.KeepAlive(this);
 		}
 	}
@@ -264,7 +264,7 @@ public class ElecDBVariables : DBVariables
 	{
 		get
 		{
-			int result = Module1.bhu(GetImpObj());
+			int result = Module1.GetLayoutConduitLabelStyle2(GetImpObj());
 			GC.KeepAlive(this);
 			return result;
 		}
@@ -275,7 +275,7 @@ public class ElecDBVariables : DBVariables
 	{
 		get
 		{
-			int result = Module1.bhs(GetImpObj());
+			int result = Module1.GetNumNodesConduitLabelStyle2(GetImpObj());
 			GC.KeepAlive(this);
 			return result;
 		}
@@ -286,7 +286,7 @@ public class ElecDBVariables : DBVariables
 	{
 		get
 		{
-			double result = Module1.bhq(GetImpObj());
+			double result = Module1.GetDistanceConduitLabelStyle2(GetImpObj());
 			GC.KeepAlive(this);
 			return result;
 		}
@@ -297,13 +297,13 @@ public class ElecDBVariables : DBVariables
 	{
 		get
 		{
-			uint result = Module1.bho(GetImpObj());
+			uint result = Module1.GetCircuitNamingVariableCollection(GetImpObj());
 			GC.KeepAlive(this);
 			return (int)result;
 		}
 		set
 		{
-			Interop.Check((int)Module1.bhn(GetImpObj(), (uint)value));
+			Interop.Check((int)Module1.SetCircuitNamingVariableCollection(GetImpObj(), (uint)value));
 			GC.KeepAlive(this);
 		}
 	}
@@ -313,13 +313,13 @@ public class ElecDBVariables : DBVariables
 	{
 		get
 		{
-			short result = Module1.bhk(GetImpObj());
+			short result = Module1.GetCircuitNamingPrefixType(GetImpObj());
 			GC.KeepAlive(this);
 			return result;
 		}
 		set
 		{
-			Interop.Check((int)Module1.bhj(GetImpObj(), value));
+			Interop.Check((int)Module1.SetCircuitNamingPrefixType(GetImpObj(), value));
 			GC.KeepAlive(this);
 		}
 	}
@@ -329,13 +329,13 @@ public class ElecDBVariables : DBVariables
 	{
 		get
 		{
-			short result = Module1.bhi(GetImpObj());
+			short result = Module1.GetCircuitNamingNumberingType(GetImpObj());
 			GC.KeepAlive(this);
 			return result;
 		}
 		set
 		{
-			Interop.Check((int)Module1.bhh(GetImpObj(), value));
+			Interop.Check((int)Module1.SetCircuitNamingNumberingType(GetImpObj(), value));
 			GC.KeepAlive(this);
 		}
 	}
@@ -345,13 +345,13 @@ public class ElecDBVariables : DBVariables
 	{
 		get
 		{
-			uint result = Module1.bhg(GetImpObj());
+			uint result = Module1.GetCircuitNamingStartNumber(GetImpObj());
 			GC.KeepAlive(this);
 			return (int)result;
 		}
 		set
 		{
-			Interop.Check((int)Module1.bhf(GetImpObj(), (uint)value));
+			Interop.Check((int)Module1.SetCircuitNamingStartNumber(GetImpObj(), (uint)value));
 			GC.KeepAlive(this);
 		}
 	}
@@ -362,14 +362,14 @@ public class ElecDBVariables : DBVariables
 		[return: MarshalAs(UnmanagedType.U1)]
 		get
 		{
-			int result = (Module1.bhe(GetImpObj()) ? 1 : 0);
+			int result = (Module1.GetCircuitNamingUniqueNames(GetImpObj()) ? 1 : 0);
 			GC.KeepAlive(this);
 			return (byte)result != 0;
 		}
 		[param: MarshalAs(UnmanagedType.U1)]
 		set
 		{
-			Interop.Check((int)Module1.bhd(GetImpObj(), value));
+			Interop.Check((int)Module1.SetCircuitNamingUniqueNames(GetImpObj(), value));
 			GC.KeepAlive(this);
 		}
 	}
@@ -379,13 +379,13 @@ public class ElecDBVariables : DBVariables
 	{
 		get
 		{
-			uint result = Module1.bhc(GetImpObj());
+			uint result = Module1.GetCircuitingVarCollection(GetImpObj());
 			GC.KeepAlive(this);
 			return (int)result;
 		}
 		set
 		{
-			Interop.Check((int)Module1.bhb(GetImpObj(), (uint)value));
+			Interop.Check((int)Module1.SetCircuitingVarCollection(GetImpObj(), (uint)value));
 			GC.KeepAlive(this);
 		}
 	}
@@ -395,13 +395,13 @@ public class ElecDBVariables : DBVariables
 	{
 		get
 		{
-			short result = Module1.bha(GetImpObj());
+			short result = Module1.GetCircuitingLoadType(GetImpObj());
 			GC.KeepAlive(this);
 			return result;
 		}
 		set
 		{
-			Interop.Check((int)Module1.bgz(GetImpObj(), value));
+			Interop.Check((int)Module1.SetCircuitingLoadType(GetImpObj(), value));
 			GC.KeepAlive(this);
 		}
 	}
@@ -411,13 +411,13 @@ public class ElecDBVariables : DBVariables
 	{
 		get
 		{
-			uint result = Module1.bgy(GetImpObj());
+			uint result = Module1.GetCircuitingOverloadValue(GetImpObj());
 			GC.KeepAlive(this);
 			return (int)result;
 		}
 		set
 		{
-			Interop.Check((int)Module1.bgx(GetImpObj(), (uint)value));
+			Interop.Check((int)Module1.SetCircuitingOverloadValue(GetImpObj(), (uint)value));
 			GC.KeepAlive(this);
 		}
 	}
@@ -428,14 +428,14 @@ public class ElecDBVariables : DBVariables
 		[return: MarshalAs(UnmanagedType.U1)]
 		get
 		{
-			int result = (Module1.bgw(GetImpObj()) ? 1 : 0);
+			int result = (Module1.GetCircuitingCheckOverload(GetImpObj()) ? 1 : 0);
 			GC.KeepAlive(this);
 			return (byte)result != 0;
 		}
 		[param: MarshalAs(UnmanagedType.U1)]
 		set
 		{
-			Interop.Check((int)Module1.bgv(GetImpObj(), value));
+			Interop.Check((int)Module1.SetCircuitingCheckOverload(GetImpObj(), value));
 			GC.KeepAlive(this);
 		}
 	}
@@ -446,14 +446,14 @@ public class ElecDBVariables : DBVariables
 		[return: MarshalAs(UnmanagedType.U1)]
 		get
 		{
-			int result = (Module1.bgu(GetImpObj()) ? 1 : 0);
+			int result = (Module1.GetCircuitingDisplayInCircuitManager(GetImpObj()) ? 1 : 0);
 			GC.KeepAlive(this);
 			return (byte)result != 0;
 		}
 		[param: MarshalAs(UnmanagedType.U1)]
 		set
 		{
-			Interop.Check((int)Module1.bgt(GetImpObj(), value));
+			Interop.Check((int)Module1.SetCircuitingDisplayInCircuitManager(GetImpObj(), value));
 			GC.KeepAlive(this);
 		}
 	}
@@ -463,13 +463,13 @@ public class ElecDBVariables : DBVariables
 	{
 		get
 		{
-			double result = Module1.bgs(GetImpObj());
+			double result = Module1.GetCircuitingTemperatureValue(GetImpObj());
 			GC.KeepAlive(this);
 			return result;
 		}
 		set
 		{
-			Interop.Check((int)Module1.bgr(GetImpObj(), value));
+			Interop.Check((int)Module1.SetCircuitingTemperatureValue(GetImpObj(), value));
 			GC.KeepAlive(this);
 		}
 	}
@@ -480,13 +480,13 @@ public class ElecDBVariables : DBVariables
 		[param: MarshalAs(UnmanagedType.U1)]
 		set
 		{
-			Interop.Check((int)Module1.bgn(GetImpObj(), (ushort)(value ? 1 : 0)));
+			Interop.Check((int)Module1.SetUsingElectricalObjects(GetImpObj(), (ushort)(value ? 1 : 0)));
 			GC.KeepAlive(this);
 		}
 		[return: MarshalAs(UnmanagedType.U1)]
 		get
 		{
-			int result = ((Module1.bgo(GetImpObj()) != 0) ? 1 : 0);
+			int result = ((Module1.GetUsingElectricalObjects(GetImpObj()) != 0) ? 1 : 0);
 			GC.KeepAlive(this);
 			return (byte)result != 0;
 		}
@@ -498,13 +498,13 @@ public class ElecDBVariables : DBVariables
 		[param: MarshalAs(UnmanagedType.U1)]
 		set
 		{
-			Interop.Check((int)Module1.bgl(GetImpObj(), value));
+			Interop.Check((int)Module1.SetElbowDisplayStraightCenterLine(GetImpObj(), value));
 			GC.KeepAlive(this);
 		}
 		[return: MarshalAs(UnmanagedType.U1)]
 		get
 		{
-			int result = (Module1.bgm(GetImpObj()) ? 1 : 0);
+			int result = (Module1.GetElbowDisplayStraightCenterLine(GetImpObj()) ? 1 : 0);
 			GC.KeepAlive(this);
 			return (byte)result != 0;
 		}
@@ -512,103 +512,103 @@ public class ElecDBVariables : DBVariables
 
 	public unsafe void SaveCableTrayPattern()
 	{
-		Module1.bgk(GetImpObj());
+		Module1.SaveCableTrayPattern(GetImpObj());
 		GC.KeepAlive(this);
 	}
 
 	public unsafe void SaveCableTrayPatternSpacing()
 	{
-		Module1.bgj(GetImpObj());
+		Module1.SaveCableTrayPatternSpacing(GetImpObj());
 		GC.KeepAlive(this);
 	}
 
 	public unsafe void SaveDefaultCableTrayConnectionType()
 	{
-		Module1.bgi(GetImpObj());
+		Module1.SaveDefaultCableTrayConnectionType(GetImpObj());
 		GC.KeepAlive(this);
 	}
 
 	public unsafe void SaveDefaultConduitConnectionType()
 	{
-		Module1.bgh(GetImpObj());
+		Module1.SaveDefaultConduitConnectionType(GetImpObj());
 		GC.KeepAlive(this);
 	}
 
 	public unsafe void SaveCircuitNamingVariableCollection()
 	{
-		Module1.bgg(GetImpObj());
+		Module1.SaveCircuitNamingVariableCollection(GetImpObj());
 		GC.KeepAlive(this);
 	}
 
 	public unsafe void SaveCircuitNamingPrefix()
 	{
-		Module1.bgf(GetImpObj());
+		Module1.SaveCircuitNamingPrefix(GetImpObj());
 		GC.KeepAlive(this);
 	}
 
 	public unsafe void SaveCircuitNamingPrefixType()
 	{
-		Module1.bge(GetImpObj());
+		Module1.SaveCircuitNamingPrefixType(GetImpObj());
 		GC.KeepAlive(this);
 	}
 
 	public unsafe void SaveCircuitNamingNumberingType()
 	{
-		Module1.bgd(GetImpObj());
+		Module1.SaveCircuitNamingNumberingType(GetImpObj());
 		GC.KeepAlive(this);
 	}
 
 	public unsafe void SaveCircuitNamingStartNumber()
 	{
-		Module1.bgc(GetImpObj());
+		Module1.SaveCircuitNamingStartNumber(GetImpObj());
 		GC.KeepAlive(this);
 	}
 
 	public unsafe void SaveCircuitNamingUniqueNames()
 	{
-		Module1.bgb(GetImpObj());
+		Module1.SaveCircuitNamingUniqueNames(GetImpObj());
 		GC.KeepAlive(this);
 	}
 
 	public unsafe void SaveCircuitingVariableCollection()
 	{
-		Module1.bga(GetImpObj());
+		Module1.SaveCircuitingVariableCollection(GetImpObj());
 		GC.KeepAlive(this);
 	}
 
 	public unsafe void SaveCircuitingLoadType()
 	{
-		Module1.bfz(GetImpObj());
+		Module1.SaveCircuitingLoadType(GetImpObj());
 		GC.KeepAlive(this);
 	}
 
 	public unsafe void SaveCircuitingOverloadValue()
 	{
-		Module1.bfy(GetImpObj());
+		Module1.SaveCircuitingOverloadValue(GetImpObj());
 		GC.KeepAlive(this);
 	}
 
 	public unsafe void SaveCircuitingCheckOverload()
 	{
-		Module1.bfx(GetImpObj());
+		Module1.SaveCircuitingCheckOverload(GetImpObj());
 		GC.KeepAlive(this);
 	}
 
 	public unsafe void SaveCircuitingDisplayInCircuitManager()
 	{
-		Module1.bfw(GetImpObj());
+		Module1.SaveCircuitingDisplayInCircuitManager(GetImpObj());
 		GC.KeepAlive(this);
 	}
 
 	public unsafe void SaveDefaultElectricalProjectDatabaseName()
 	{
-		Module1.bfv(GetImpObj());
+		Module1.SaveDefaultElectricalProjectDatabaseName(GetImpObj());
 		GC.KeepAlive(this);
 	}
 
 	public unsafe void SaveCircuitingTemperatureValue()
 	{
-		Module1.bfu(GetImpObj());
+		Module1.SaveCircuitingTemperatureValue(GetImpObj());
 		GC.KeepAlive(this);
 	}
 }
