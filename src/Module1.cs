@@ -553,7 +553,7 @@ unsafe partial class Module1
     [SecurityCritical]
     [PrePrepareMethod]
     [ReliabilityContract(Consistency.WillNotCorruptState, Cer.Success)]
-    internal static void OnUnloadEvent(object A_0, EventArgs A_1)
+    internal static void OnUnloadEvent(object sender, EventArgs e)
     {
         if (stateCounter != 0 && Interlocked.Exchange(ref unloadState, 1) == 0)
         {

@@ -37,7 +37,7 @@ unsafe partial class Module1
         return eOk;
     }
 
-    internal static byte B(bool value) => value ? (byte)1 : (byte)0;
+    internal static byte ToByte(bool value) => value ? (byte)1 : (byte)0;
 
     /// <summary>ConvertFrom: copies the source's base part into this object.</summary>
     internal static int CopyBase<T>(T* to, T* from) where T : unmanaged
@@ -204,8 +204,8 @@ namespace Autodesk.Aec.Building.Elec.DatabaseServices
 
     internal static unsafe class NativeMethods
     {
-        internal static int _AecbDbConduitFitting_ConvertFrom_GiF_AcDbFitting_(AecbDbConduitFitting* p, AecbDbFitting* from) => CopyBase(&p->Base, from);
-        internal static int _AecbDbCableTrayFitting_ConvertFrom_GiF_AcDbFitting_(AecbDbCableTrayFitting* p, AecbDbFitting* from) => CopyBase(&p->Base, from);
+        internal static int _AecbDbConduitFitting_ConvertFrom(AecbDbConduitFitting* p, AecbDbFitting* from) => CopyBase(&p->Base, from);
+        internal static int _AecbDbCableTrayFitting_ConvertFrom(AecbDbCableTrayFitting* p, AecbDbFitting* from) => CopyBase(&p->Base, from);
         internal static double _AecbDbCableTrayFitting_get_PatternSpacing2Line(AecbDbCableTrayFitting* p) => p->PatternSpacing2Line;
         internal static int _AecbDbCableTrayFitting_set_PatternSpacing2Line(AecbDbCableTrayFitting* p, double value) => Set(ref p->PatternSpacing2Line, value);
         internal static int _AecbDbCableTrayFitting_get_BuiltInGraphicsPattern2Line(AecbDbCableTrayFitting* p) => p->BuiltInGraphicsPattern2Line;
@@ -213,7 +213,7 @@ namespace Autodesk.Aec.Building.Elec.DatabaseServices
         internal static void _AecbDbElecSystemDef_set_ElectricalDomainType(AecbDbElecSystemDef* p, Domain value) => p->ElectricalDomainType = value;
         internal static double _AecbDbWireStyle_get_HomeRunSize(AecbDbWireStyle* p) => p->HomeRunSize;
         internal static int _AecbDbWireStyle_set_HomeRunSize(AecbDbWireStyle* p, double value) => Set(ref p->HomeRunSize, value);
-        internal static byte _AecbDbWireStyle_get_HomeRunOneArrowPerCircuit(AecbDbWireStyle* p) => B(p->HomeRunOneArrowPerCircuit);
+        internal static byte _AecbDbWireStyle_get_HomeRunOneArrowPerCircuit(AecbDbWireStyle* p) => ToByte(p->HomeRunOneArrowPerCircuit);
         internal static int _AecbDbWireStyle_set_HomeRunOneArrowPerCircuit(AecbDbWireStyle* p, bool value) => Set(ref p->HomeRunOneArrowPerCircuit, value);
         internal static double _AecbDbWireStyle_get_ConductorTickSize(AecbDbWireStyle* p) => p->ConductorTickSize;
         internal static int _AecbDbWireStyle_set_ConductorTickSize(AecbDbWireStyle* p, double value) => Set(ref p->ConductorTickSize, value);
@@ -231,9 +231,9 @@ namespace Autodesk.Aec.Building.Elec.DatabaseServices
         internal static int _AecbDbWireStyle_set_IsolatedGroundTickSize(AecbDbWireStyle* p, double value) => Set(ref p->IsolatedGroundTickSize, value);
         internal static double _AecbDbWireStyle_get_IsolatedGroundTickRotation(AecbDbWireStyle* p) => p->IsolatedGroundTickRotation;
         internal static int _AecbDbWireStyle_set_IsolatedGroundTickRotation(AecbDbWireStyle* p, double value) => Set(ref p->IsolatedGroundTickRotation, value);
-        internal static byte _AecbDbWireStyle_get_ShowTickMarkOnWireSegment(AecbDbWireStyle* p) => B(p->ShowTickMarkOnWireSegment);
+        internal static byte _AecbDbWireStyle_get_ShowTickMarkOnWireSegment(AecbDbWireStyle* p) => ToByte(p->ShowTickMarkOnWireSegment);
         internal static int _AecbDbWireStyle_set_ShowTickMarkOnWireSegment(AecbDbWireStyle* p, bool value) => Set(ref p->ShowTickMarkOnWireSegment, value);
-        internal static byte _AecbDbWireStyle_get_ShowTickMarkOnHomeRunSegment(AecbDbWireStyle* p) => B(p->ShowTickMarkOnHomeRunSegment);
+        internal static byte _AecbDbWireStyle_get_ShowTickMarkOnHomeRunSegment(AecbDbWireStyle* p) => ToByte(p->ShowTickMarkOnHomeRunSegment);
         internal static int _AecbDbWireStyle_set_ShowTickMarkOnHomeRunSegment(AecbDbWireStyle* p, bool value) => Set(ref p->ShowTickMarkOnHomeRunSegment, value);
         internal static double _AecbDbWireStyle_get_TickDistanceInGroup(AecbDbWireStyle* p) => p->TickDistanceInGroup;
         internal static int _AecbDbWireStyle_set_TickDistanceInGroup(AecbDbWireStyle* p, double value) => Set(ref p->TickDistanceInGroup, value);
@@ -259,7 +259,7 @@ namespace Autodesk.Aec.Building.Elec.DatabaseServices
         internal static int _AecbDbWireStyle_set_NeutralTemperatureRating(AecbDbWireStyle* p, double value) => Set(ref p->NeutralTemperatureRating, value);
         internal static double _AecbDbWireStyle_get_NeutralSizeOfHot(AecbDbWireStyle* p) => p->NeutralSizeOfHot;
         internal static int _AecbDbWireStyle_set_NeutralSizeOfHot(AecbDbWireStyle* p, double value) => Set(ref p->NeutralSizeOfHot, value);
-        internal static byte _AecbDbWireStyle_get_MatchNeutralSizeOfHot(AecbDbWireStyle* p) => B(p->MatchNeutralSizeOfHot);
+        internal static byte _AecbDbWireStyle_get_MatchNeutralSizeOfHot(AecbDbWireStyle* p) => ToByte(p->MatchNeutralSizeOfHot);
         internal static int _AecbDbWireStyle_set_MatchNeutralSizeOfHot(AecbDbWireStyle* p, bool value) => Set(ref p->MatchNeutralSizeOfHot, value);
         internal static char* _AecbDbWireStyle_get_GroundMaterial(AecbDbWireStyle* p) => p->GroundMaterial;
         internal static char* _AecbDbWireStyle_get_GroundInsulation(AecbDbWireStyle* p) => p->GroundInsulation;
@@ -279,11 +279,11 @@ namespace Autodesk.Aec.Building.Elec.DatabaseServices
         internal static double _AecbDbWireStyle_get_ConnectionSize(AecbDbWireStyle* p) => p->ConnectionSize;
         internal static int _AecbDbWireStyle_set_ConnectionSize(AecbDbWireStyle* p, double value) => Set(ref p->ConnectionSize, value);
         internal static double _AecbWireAnnotationTick_get_PlacementParameter(AecbWireAnnotationTick* p) => p->PlacementParameter;
-        internal static byte _AecbWireAnnotationTick_get_Viewable(AecbWireAnnotationTick* p) => B(p->Viewable);
+        internal static byte _AecbWireAnnotationTick_get_Viewable(AecbWireAnnotationTick* p) => ToByte(p->Viewable);
         internal static int _AecbWireAnnotationTick_set_Viewable(AecbWireAnnotationTick* p, bool value) => Set(ref p->Viewable, value);
-        internal static byte _AecbWireAnnotationTick_get_IsFlippedX(AecbWireAnnotationTick* p) => B(p->IsFlippedX);
+        internal static byte _AecbWireAnnotationTick_get_IsFlippedX(AecbWireAnnotationTick* p) => ToByte(p->IsFlippedX);
         internal static int _AecbWireAnnotationTick_set_IsFlippedX(AecbWireAnnotationTick* p, bool value) => Set(ref p->IsFlippedX, value);
-        internal static byte _AecbWireAnnotationTick_get_IsFlippedY(AecbWireAnnotationTick* p) => B(p->IsFlippedY);
+        internal static byte _AecbWireAnnotationTick_get_IsFlippedY(AecbWireAnnotationTick* p) => ToByte(p->IsFlippedY);
         internal static int _AecbWireAnnotationTick_set_IsFlippedY(AecbWireAnnotationTick* p, bool value) => Set(ref p->IsFlippedY, value);
     }
 
@@ -297,7 +297,7 @@ namespace Autodesk.Aec.Building.Elec.DatabaseServices
         internal static int AECBElecMgdAecbDbCircuitStartSlotNumberSet(AecbDbCircuit* p, short value) => Set(ref p->StartSlotNumber, value);
         internal static AecbDbCircuit.AecbCircuitPhaseOrder AECBElecMgdAecbDbCircuitPhaseOrderGet(AecbDbCircuit* p) => p->PhaseOrder;
         internal static int AECBElecMgdAecbDbCircuitPhaseOrderSet(AecbDbCircuit* p, AecbDbCircuit.AecbCircuitPhaseOrder value) => Set(ref p->PhaseOrder, value);
-        internal static byte AECBElecMgdAecbDbCircuitIsCopyGet(AecbDbCircuit* p) => B(p->IsCopy);
+        internal static byte AECBElecMgdAecbDbCircuitIsCopyGet(AecbDbCircuit* p) => ToByte(p->IsCopy);
 
         /// <summary>The index of the circuit's last dynamic property of that context, -1 for none.</summary>
         internal static int AECBElecMgdAecbDbCircuitGetMaxDynamicPropertiesIndex(AecbDbCircuit* p, Context context)

@@ -252,11 +252,11 @@ public sealed class WireAnnotationTickCollection : IList
     }
 
     [Category("Miscellaneous")]
-    object IList.this[int A_0]
+    object IList.this[int index]
     {
         get
         {
-            return this[A_0];
+            return this[index];
         }
         set
         {

@@ -27,7 +27,7 @@ namespace Autodesk.Aec.Building.Elec.DatabaseServices
 		public unsafe void ConvertFrom(Autodesk.Aec.Building.DatabaseServices.Fitting fitting)
 		{
 			AecbDbFitting* ptr = (fitting != null) ? ((AecbDbFitting*)fitting.UnmanagedObject.ToPointer()) : null;
-			Autodesk.AutoCAD.Runtime.Interop.Check(_AecbDbConduitFitting_ConvertFrom_GiF_AcDbFitting_(GetImpObj(), ptr));
+			Autodesk.AutoCAD.Runtime.Interop.Check(_AecbDbConduitFitting_ConvertFrom(GetImpObj(), ptr));
 			GC.KeepAlive(this);
 		}
 	}
@@ -81,7 +81,7 @@ namespace Autodesk.Aec.Building.Elec.DatabaseServices
 		public unsafe void ConvertFrom(Autodesk.Aec.Building.DatabaseServices.Fitting fitting)
 		{
 			AecbDbFitting* ptr = (fitting != null) ? ((AecbDbFitting*)fitting.UnmanagedObject.ToPointer()) : null;
-			Autodesk.AutoCAD.Runtime.Interop.Check(_AecbDbCableTrayFitting_ConvertFrom_GiF_AcDbFitting_(GetImpObj(), ptr));
+			Autodesk.AutoCAD.Runtime.Interop.Check(_AecbDbCableTrayFitting_ConvertFrom(GetImpObj(), ptr));
 			GC.KeepAlive(this);
 		}
 		[UnitType(UnitType.Distance)]
