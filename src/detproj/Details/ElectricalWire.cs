@@ -49,9 +49,9 @@ namespace Autodesk.Aec.Building.Elec.DatabaseServices
 			[return: MarshalAs(UnmanagedType.U1)]
 			get
 			{
-				int result = (_AecbDbWireStyle_get_HomeRunOneArrowPerCircuit(GetImpObj()) != 0) ? 1 : 0;
+				bool result = _AecbDbWireStyle_get_HomeRunOneArrowPerCircuit(GetImpObj()) != 0;
 				GC.KeepAlive(this);
-				return (byte)result != 0;
+				return result;
 			}
 			[param: MarshalAs(UnmanagedType.U1)]
 			set
@@ -194,9 +194,9 @@ namespace Autodesk.Aec.Building.Elec.DatabaseServices
 			[return: MarshalAs(UnmanagedType.U1)]
 			get
 			{
-				int result = (_AecbDbWireStyle_get_ShowTickMarkOnWireSegment(GetImpObj()) != 0) ? 1 : 0;
+				bool result = _AecbDbWireStyle_get_ShowTickMarkOnWireSegment(GetImpObj()) != 0;
 				GC.KeepAlive(this);
-				return (byte)result != 0;
+				return result;
 			}
 			[param: MarshalAs(UnmanagedType.U1)]
 			set
@@ -211,9 +211,9 @@ namespace Autodesk.Aec.Building.Elec.DatabaseServices
 			[return: MarshalAs(UnmanagedType.U1)]
 			get
 			{
-				int result = (_AecbDbWireStyle_get_ShowTickMarkOnHomeRunSegment(GetImpObj()) != 0) ? 1 : 0;
+				bool result = _AecbDbWireStyle_get_ShowTickMarkOnHomeRunSegment(GetImpObj()) != 0;
 				GC.KeepAlive(this);
-				return (byte)result != 0;
+				return result;
 			}
 			[param: MarshalAs(UnmanagedType.U1)]
 			set
@@ -430,9 +430,9 @@ namespace Autodesk.Aec.Building.Elec.DatabaseServices
 			[return: MarshalAs(UnmanagedType.U1)]
 			get
 			{
-				int result = (_AecbDbWireStyle_get_MatchNeutralSizeOfHot(GetImpObj()) != 0) ? 1 : 0;
+				bool result = _AecbDbWireStyle_get_MatchNeutralSizeOfHot(GetImpObj()) != 0;
 				GC.KeepAlive(this);
-				return (byte)result != 0;
+				return result;
 			}
 			[param: MarshalAs(UnmanagedType.U1)]
 			set
@@ -632,9 +632,9 @@ namespace Autodesk.Aec.Building.Elec.DatabaseServices
 			[return: MarshalAs(UnmanagedType.U1)]
 			get
 			{
-				int result = (_AecbWireAnnotationTick_get_Viewable(GetImpObj()) != 0) ? 1 : 0;
+				bool result = _AecbWireAnnotationTick_get_Viewable(GetImpObj()) != 0;
 				GC.KeepAlive(this);
-				return (byte)result != 0;
+				return result;
 			}
 			[param: MarshalAs(UnmanagedType.U1)]
 			set
@@ -649,9 +649,9 @@ namespace Autodesk.Aec.Building.Elec.DatabaseServices
 			[return: MarshalAs(UnmanagedType.U1)]
 			get
 			{
-				int result = (_AecbWireAnnotationTick_get_IsFlippedX(GetImpObj()) != 0) ? 1 : 0;
+				bool result = _AecbWireAnnotationTick_get_IsFlippedX(GetImpObj()) != 0;
 				GC.KeepAlive(this);
-				return (byte)result != 0;
+				return result;
 			}
 			[param: MarshalAs(UnmanagedType.U1)]
 			set
@@ -666,9 +666,9 @@ namespace Autodesk.Aec.Building.Elec.DatabaseServices
 			[return: MarshalAs(UnmanagedType.U1)]
 			get
 			{
-				int result = (_AecbWireAnnotationTick_get_IsFlippedY(GetImpObj()) != 0) ? 1 : 0;
+				bool result = _AecbWireAnnotationTick_get_IsFlippedY(GetImpObj()) != 0;
 				GC.KeepAlive(this);
-				return (byte)result != 0;
+				return result;
 			}
 			[param: MarshalAs(UnmanagedType.U1)]
 			set

@@ -40,7 +40,7 @@ namespace Autodesk.Aec.Building.Elec.DatabaseServices
       }
       set
       {
-        Interop.Check((int) AECBElecMgdAecbDbCircuitSystemTypeSet(GetImpObj(), (AecbEnums.SystemType) value));
+        Interop.Check(AECBElecMgdAecbDbCircuitSystemTypeSet(GetImpObj(), (AecbEnums.SystemType) value));
         GC.KeepAlive(this);
       }
     }
@@ -56,7 +56,7 @@ namespace Autodesk.Aec.Building.Elec.DatabaseServices
       }
       set
       {
-        Interop.Check((int) AECBElecMgdAecbDbCircuitCircuitTypeSet(GetImpObj(), (AecbEnums.CircuitTypes) value));
+        Interop.Check(AECBElecMgdAecbDbCircuitCircuitTypeSet(GetImpObj(), (AecbEnums.CircuitTypes) value));
         GC.KeepAlive(this);
       }
     }
@@ -72,7 +72,7 @@ namespace Autodesk.Aec.Building.Elec.DatabaseServices
       }
       set
       {
-        Interop.Check((int) AECBElecMgdAecbDbCircuitStartSlotNumberSet(GetImpObj(), value));
+        Interop.Check(AECBElecMgdAecbDbCircuitStartSlotNumberSet(GetImpObj(), value));
         GC.KeepAlive(this);
       }
     }
@@ -82,13 +82,13 @@ namespace Autodesk.Aec.Building.Elec.DatabaseServices
     {
       get
       {
-        AecbDbCircuit.AecbCircuitPhaseOrder cppo = AECBElecMgdAecbDbCircuitPhaseOrderGet(GetImpObj());
+        AecbDbCircuit.AecbCircuitPhaseOrder phaseOrder = AECBElecMgdAecbDbCircuitPhaseOrderGet(GetImpObj());
         GC.KeepAlive(this);
-        return (CircuitPhaseOrder) cppo;
+        return (CircuitPhaseOrder) phaseOrder;
       }
       set
       {
-        Interop.Check((int) AECBElecMgdAecbDbCircuitPhaseOrderSet(GetImpObj(), (AecbDbCircuit.AecbCircuitPhaseOrder) value));
+        Interop.Check(AECBElecMgdAecbDbCircuitPhaseOrderSet(GetImpObj(), (AecbDbCircuit.AecbCircuitPhaseOrder) value));
         GC.KeepAlive(this);
       }
     }
@@ -99,7 +99,7 @@ namespace Autodesk.Aec.Building.Elec.DatabaseServices
       [return: MarshalAs(UnmanagedType.U1)]
       get
       {
-        bool isCopy = AECBElecMgdAecbDbCircuitIsCopyGet(GetImpObj()) > (byte) 0;
+        bool isCopy = AECBElecMgdAecbDbCircuitIsCopyGet(GetImpObj()) > 0;
         GC.KeepAlive(this);
         return isCopy;
       }

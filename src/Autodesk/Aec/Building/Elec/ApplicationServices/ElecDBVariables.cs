@@ -13,8 +13,7 @@ public class ElecDBVariables : DBVariables
 {
 	internal unsafe AecbDbVarsAecbElecBase* GetImpObj()
 	{
-		IntPtr intPtr = base.UnmanagedObject;
-		void* result = intPtr.ToPointer();
+		void* result = UnmanagedObject.ToPointer();
 		GC.KeepAlive(this);
 		return (AecbDbVarsAecbElecBase*)result;
 	}
@@ -35,7 +34,7 @@ public class ElecDBVariables : DBVariables
 		}
 		set
 		{
-			Interop.Check((int)Module1.SetCableTrayPattern(GetImpObj(), value));
+			Interop.Check(Module1.SetCableTrayPattern(GetImpObj(), value));
 			GC.KeepAlive(this);
 		}
 	}
@@ -51,7 +50,7 @@ public class ElecDBVariables : DBVariables
 		}
 		set
 		{
-			Interop.Check((int)Module1.SetCableTrayPatternSpacing(GetImpObj(), value));
+			Interop.Check(Module1.SetCableTrayPatternSpacing(GetImpObj(), value));
 			GC.KeepAlive(this);
 		}
 	}
@@ -67,7 +66,7 @@ public class ElecDBVariables : DBVariables
 		}
 		set
 		{
-			Interop.Check((int)Module1.SetDefaultCableTrayConnectionType(GetImpObj(), value));
+			Interop.Check(Module1.SetDefaultCableTrayConnectionType(GetImpObj(), value));
 			GC.KeepAlive(this);
 		}
 	}
@@ -83,7 +82,7 @@ public class ElecDBVariables : DBVariables
 		}
 		set
 		{
-			Interop.Check((int)Module1.SetDefaultConduitConnectionType(GetImpObj(), value));
+			Interop.Check(Module1.SetDefaultConduitConnectionType(GetImpObj(), value));
 			GC.KeepAlive(this);
 		}
 	}
@@ -94,9 +93,9 @@ public class ElecDBVariables : DBVariables
 		[return: MarshalAs(UnmanagedType.U1)]
 		get
 		{
-			int result = (Module1.GetUseDefaultCableTrayLabelStyle1(GetImpObj()) ? 1 : 0);
+			bool result = Module1.GetUseDefaultCableTrayLabelStyle1(GetImpObj());
 			GC.KeepAlive(this);
-			return (byte)result != 0;
+			return result;
 		}
 		[param: MarshalAs(UnmanagedType.U1)]
 		set
@@ -145,9 +144,9 @@ public class ElecDBVariables : DBVariables
 		[return: MarshalAs(UnmanagedType.U1)]
 		get
 		{
-			int result = (Module1.GetUseDefaultCableTrayLabelStyle2(GetImpObj()) ? 1 : 0);
+			bool result = Module1.GetUseDefaultCableTrayLabelStyle2(GetImpObj());
 			GC.KeepAlive(this);
-			return (byte)result != 0;
+			return result;
 		}
 		[param: MarshalAs(UnmanagedType.U1)]
 		set
@@ -196,9 +195,9 @@ public class ElecDBVariables : DBVariables
 		[return: MarshalAs(UnmanagedType.U1)]
 		get
 		{
-			int result = (Module1.GetUseDefaultConduitLabelStyle1(GetImpObj()) ? 1 : 0);
+			bool result = Module1.GetUseDefaultConduitLabelStyle1(GetImpObj());
 			GC.KeepAlive(this);
-			return (byte)result != 0;
+			return result;
 		}
 		[param: MarshalAs(UnmanagedType.U1)]
 		set
@@ -247,9 +246,9 @@ public class ElecDBVariables : DBVariables
 		[return: MarshalAs(UnmanagedType.U1)]
 		get
 		{
-			int result = (Module1.GetUseDefaultConduitLabelStyle2(GetImpObj()) ? 1 : 0);
+			bool result = Module1.GetUseDefaultConduitLabelStyle2(GetImpObj());
 			GC.KeepAlive(this);
-			return (byte)result != 0;
+			return result;
 		}
 		[param: MarshalAs(UnmanagedType.U1)]
 		set
@@ -303,7 +302,7 @@ public class ElecDBVariables : DBVariables
 		}
 		set
 		{
-			Interop.Check((int)Module1.SetCircuitNamingVariableCollection(GetImpObj(), (uint)value));
+			Interop.Check(Module1.SetCircuitNamingVariableCollection(GetImpObj(), (uint)value));
 			GC.KeepAlive(this);
 		}
 	}
@@ -319,7 +318,7 @@ public class ElecDBVariables : DBVariables
 		}
 		set
 		{
-			Interop.Check((int)Module1.SetCircuitNamingPrefixType(GetImpObj(), value));
+			Interop.Check(Module1.SetCircuitNamingPrefixType(GetImpObj(), value));
 			GC.KeepAlive(this);
 		}
 	}
@@ -335,7 +334,7 @@ public class ElecDBVariables : DBVariables
 		}
 		set
 		{
-			Interop.Check((int)Module1.SetCircuitNamingNumberingType(GetImpObj(), value));
+			Interop.Check(Module1.SetCircuitNamingNumberingType(GetImpObj(), value));
 			GC.KeepAlive(this);
 		}
 	}
@@ -351,7 +350,7 @@ public class ElecDBVariables : DBVariables
 		}
 		set
 		{
-			Interop.Check((int)Module1.SetCircuitNamingStartNumber(GetImpObj(), (uint)value));
+			Interop.Check(Module1.SetCircuitNamingStartNumber(GetImpObj(), (uint)value));
 			GC.KeepAlive(this);
 		}
 	}
@@ -362,14 +361,14 @@ public class ElecDBVariables : DBVariables
 		[return: MarshalAs(UnmanagedType.U1)]
 		get
 		{
-			int result = (Module1.GetCircuitNamingUniqueNames(GetImpObj()) ? 1 : 0);
+			bool result = Module1.GetCircuitNamingUniqueNames(GetImpObj());
 			GC.KeepAlive(this);
-			return (byte)result != 0;
+			return result;
 		}
 		[param: MarshalAs(UnmanagedType.U1)]
 		set
 		{
-			Interop.Check((int)Module1.SetCircuitNamingUniqueNames(GetImpObj(), value));
+			Interop.Check(Module1.SetCircuitNamingUniqueNames(GetImpObj(), value));
 			GC.KeepAlive(this);
 		}
 	}
@@ -385,7 +384,7 @@ public class ElecDBVariables : DBVariables
 		}
 		set
 		{
-			Interop.Check((int)Module1.SetCircuitingVarCollection(GetImpObj(), (uint)value));
+			Interop.Check(Module1.SetCircuitingVarCollection(GetImpObj(), (uint)value));
 			GC.KeepAlive(this);
 		}
 	}
@@ -401,7 +400,7 @@ public class ElecDBVariables : DBVariables
 		}
 		set
 		{
-			Interop.Check((int)Module1.SetCircuitingLoadType(GetImpObj(), value));
+			Interop.Check(Module1.SetCircuitingLoadType(GetImpObj(), value));
 			GC.KeepAlive(this);
 		}
 	}
@@ -417,7 +416,7 @@ public class ElecDBVariables : DBVariables
 		}
 		set
 		{
-			Interop.Check((int)Module1.SetCircuitingOverloadValue(GetImpObj(), (uint)value));
+			Interop.Check(Module1.SetCircuitingOverloadValue(GetImpObj(), (uint)value));
 			GC.KeepAlive(this);
 		}
 	}
@@ -428,14 +427,14 @@ public class ElecDBVariables : DBVariables
 		[return: MarshalAs(UnmanagedType.U1)]
 		get
 		{
-			int result = (Module1.GetCircuitingCheckOverload(GetImpObj()) ? 1 : 0);
+			bool result = Module1.GetCircuitingCheckOverload(GetImpObj());
 			GC.KeepAlive(this);
-			return (byte)result != 0;
+			return result;
 		}
 		[param: MarshalAs(UnmanagedType.U1)]
 		set
 		{
-			Interop.Check((int)Module1.SetCircuitingCheckOverload(GetImpObj(), value));
+			Interop.Check(Module1.SetCircuitingCheckOverload(GetImpObj(), value));
 			GC.KeepAlive(this);
 		}
 	}
@@ -446,14 +445,14 @@ public class ElecDBVariables : DBVariables
 		[return: MarshalAs(UnmanagedType.U1)]
 		get
 		{
-			int result = (Module1.GetCircuitingDisplayInCircuitManager(GetImpObj()) ? 1 : 0);
+			bool result = Module1.GetCircuitingDisplayInCircuitManager(GetImpObj());
 			GC.KeepAlive(this);
-			return (byte)result != 0;
+			return result;
 		}
 		[param: MarshalAs(UnmanagedType.U1)]
 		set
 		{
-			Interop.Check((int)Module1.SetCircuitingDisplayInCircuitManager(GetImpObj(), value));
+			Interop.Check(Module1.SetCircuitingDisplayInCircuitManager(GetImpObj(), value));
 			GC.KeepAlive(this);
 		}
 	}
@@ -469,7 +468,7 @@ public class ElecDBVariables : DBVariables
 		}
 		set
 		{
-			Interop.Check((int)Module1.SetCircuitingTemperatureValue(GetImpObj(), value));
+			Interop.Check(Module1.SetCircuitingTemperatureValue(GetImpObj(), value));
 			GC.KeepAlive(this);
 		}
 	}
@@ -480,15 +479,15 @@ public class ElecDBVariables : DBVariables
 		[param: MarshalAs(UnmanagedType.U1)]
 		set
 		{
-			Interop.Check((int)Module1.SetUsingElectricalObjects(GetImpObj(), (ushort)(value ? 1 : 0)));
+			Interop.Check(Module1.SetUsingElectricalObjects(GetImpObj(), (ushort)(value ? 1 : 0)));
 			GC.KeepAlive(this);
 		}
 		[return: MarshalAs(UnmanagedType.U1)]
 		get
 		{
-			int result = ((Module1.GetUsingElectricalObjects(GetImpObj()) != 0) ? 1 : 0);
+			bool result = Module1.GetUsingElectricalObjects(GetImpObj()) != 0;
 			GC.KeepAlive(this);
-			return (byte)result != 0;
+			return result;
 		}
 	}
 
@@ -498,15 +497,15 @@ public class ElecDBVariables : DBVariables
 		[param: MarshalAs(UnmanagedType.U1)]
 		set
 		{
-			Interop.Check((int)Module1.SetElbowDisplayStraightCenterLine(GetImpObj(), value));
+			Interop.Check(Module1.SetElbowDisplayStraightCenterLine(GetImpObj(), value));
 			GC.KeepAlive(this);
 		}
 		[return: MarshalAs(UnmanagedType.U1)]
 		get
 		{
-			int result = (Module1.GetElbowDisplayStraightCenterLine(GetImpObj()) ? 1 : 0);
+			bool result = Module1.GetElbowDisplayStraightCenterLine(GetImpObj());
 			GC.KeepAlive(this);
-			return (byte)result != 0;
+			return result;
 		}
 	}
 

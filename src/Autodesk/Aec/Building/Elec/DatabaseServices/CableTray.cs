@@ -59,7 +59,7 @@ namespace Autodesk.Aec.Building.Elec.DatabaseServices
 		public unsafe void ConvertFrom(Autodesk.Aec.Building.DatabaseServices.Segment segment)
         {
             AecbDbCableTray* pThis = GetImpObj();
-            Check((int)Module1.ConvertCableTrayFrom(pThis, (AecbDbSegment*)((segment != null) ? (void*)((DisposableWrapper)(segment)).UnmanagedObject : null)));
+            Check(Module1.ConvertCableTrayFrom(pThis, (AecbDbSegment*)((segment != null) ? (void*)((DisposableWrapper)(segment)).UnmanagedObject : null)));
 
             GC.KeepAlive(this);
         }
@@ -99,7 +99,7 @@ namespace Autodesk.Aec.Building.Elec.DatabaseServices
             }
             set
             {
-                Check((int)Module1.SetCableTrayPatternSpacing2Line(GetImpObj(), value));
+                Check(Module1.SetCableTrayPatternSpacing2Line(GetImpObj(), value));
 
                 GC.KeepAlive(this);
             }

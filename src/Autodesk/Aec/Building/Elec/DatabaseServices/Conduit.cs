@@ -58,7 +58,7 @@ namespace Autodesk.Aec.Building.Elec.DatabaseServices
 		public unsafe void ConvertFrom(Autodesk.Aec.Building.DatabaseServices.Segment segment)
         {
             AecbDbConduit* pThis = GetImpObj();
-            Check((int)Module1.ConvertConduitFrom(pThis, (AecbDbSegment*)((segment != null) ? (void*)((DisposableWrapper)(segment)).UnmanagedObject : null)));
+            Check(Module1.ConvertConduitFrom(pThis, (AecbDbSegment*)((segment != null) ? (void*)((DisposableWrapper)(segment)).UnmanagedObject : null)));
 
             GC.KeepAlive(this);
         }

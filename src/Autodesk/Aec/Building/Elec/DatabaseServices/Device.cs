@@ -58,7 +58,7 @@ namespace Autodesk.Aec.Building.Elec.DatabaseServices
 		public unsafe void ConvertFrom(Autodesk.Aec.Building.DatabaseServices.MultiViewPartBase mvPartBase)
         {
             AecbDbDevice* pThis = GetImpObj();
-            Check((int)Module1.ConvertDeviceFrom(pThis, (AecbDbMvPartBase*)((mvPartBase != null) ? (void*)((DisposableWrapper)(mvPartBase)).UnmanagedObject : null)));
+            Check(Module1.ConvertDeviceFrom(pThis, (AecbDbMvPartBase*)((mvPartBase != null) ? (void*)((DisposableWrapper)(mvPartBase)).UnmanagedObject : null)));
 
             GC.KeepAlive(this);
         }
