@@ -139,12 +139,9 @@ namespace Autodesk.Aec.Building.Elec
     [return: MarshalAs(UnmanagedType.U1)]
     public unsafe bool IsSubPanel(AbstractPanel parentPanel, AbstractPanel childPanel, [MarshalAs(UnmanagedType.U1)] bool direct)
     {
-      AecbCalcAllCircuits* unmanagedPointer = GetImpObj();
-      AecbElecAbstractPanel* ImpObj1 = childPanel.GetImpObj();
-      AecbElecAbstractPanel* ImpObj2 = parentPanel.GetImpObj();
-      byte flag = AECBElecMgdAecbCalcAllCircuitsIsSubPanel(unmanagedPointer, ImpObj2, ImpObj1, direct);
+      byte flag = AECBElecMgdAecbCalcAllCircuitsIsSubPanel(GetImpObj(), parentPanel.GetImpObj(), childPanel.GetImpObj(), direct);
       GC.KeepAlive(this);
-      return flag > (byte) 0;
+      return flag > 0;
     }
 
     /// <summary>
@@ -152,15 +149,13 @@ namespace Autodesk.Aec.Building.Elec
     /// </summary>
     public unsafe CircuitDataValue GetDemandLoad(AbstractPanel abstractPanel)
     {
-      AecbCalcAllCircuits* impObj = GetImpObj();
-      AecbElecAbstractPanel* ImpObj = abstractPanel.GetImpObj();
-      AecbCircuitDataValue* demandLoad = AECBElecMgdAecbCalcAllCircuitsGetDemandLoad(impObj, ImpObj);
+      AecbCircuitDataValue* demandLoad = AECBElecMgdAecbCalcAllCircuitsGetDemandLoad(GetImpObj(), abstractPanel.GetImpObj());
       if (demandLoad == null)
       {
         GC.KeepAlive(this);
-        return (CircuitDataValue) null;
+        return null;
       }
-      IntPtr unmanagedPointer = new IntPtr((void*) demandLoad);
+      IntPtr unmanagedPointer = new IntPtr(demandLoad);
       CircuitDataValue circuitDataValue = new CircuitDataValue(unmanagedPointer, false);
       GC.KeepAlive(this);
       return circuitDataValue;
@@ -172,10 +167,7 @@ namespace Autodesk.Aec.Building.Elec
     public unsafe PanelProperties GetPanelProperties(AbstractPanel abstractPanel)
     {
       PanelProperties panelProperties = new PanelProperties();
-      AecbCalcAllCircuits* impObj = GetImpObj();
-      AecbElecAbstractPanel* ImpObj = abstractPanel.GetImpObj();
-      AecbElecPanelProperties* panelProperties1 = panelProperties.GetImpObj();
-      if ((int) AECBElecMgdAecbCalcAllCircuitsGetPanelProperties(impObj, ImpObj, panelProperties1) == (int) (byte) 0)
+      if (AECBElecMgdAecbCalcAllCircuitsGetPanelProperties(GetImpObj(), abstractPanel.GetImpObj(), panelProperties.GetImpObj()) == 0)
         throw new System.Exception("Key not found!");
       GC.KeepAlive(this);
       return panelProperties;
@@ -187,9 +179,7 @@ namespace Autodesk.Aec.Building.Elec
     public unsafe PanelProperties GetPanelProperties(Panel panel)
     {
       PanelProperties panelProperties = new PanelProperties();
-      AecbCalcAllCircuits* impObj = GetImpObj();
-      AecbElecPanelProperties* panelProperties1 = panelProperties.GetImpObj();
-      if ((int) AECBElecMgdAecbCalcAllCircuitsGetPanelProperties(panel.GetImpObj(), panelProperties1) == (int) (byte) 0)
+      if (AECBElecMgdAecbCalcAllCircuitsGetPanelProperties(panel.GetImpObj(), panelProperties.GetImpObj()) == 0)
         throw new System.Exception("Key not found!");
       GC.KeepAlive(this);
       return panelProperties;
@@ -198,10 +188,10 @@ namespace Autodesk.Aec.Building.Elec
     protected override unsafe void DeleteUnmanagedObject()
     {
       AecbCalcAllCircuits* impObj = GetImpObj();
-      if ((IntPtr) impObj != IntPtr.Zero)
+      if (impObj != null)
       {
         AECBElecMgdAecbCalcAllCircuitsDtor(impObj);
-        delete((void*) impObj, 624UL);
+        delete(impObj, 624UL);
       }
       GC.KeepAlive(this);
     }

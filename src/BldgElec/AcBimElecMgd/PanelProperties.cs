@@ -54,10 +54,10 @@ namespace Autodesk.Aec.Building.Elec
     protected override unsafe void DeleteUnmanagedObject()
     {
       AecbElecPanelProperties* impObj = GetImpObj();
-      if ((IntPtr) impObj != IntPtr.Zero)
+      if (impObj != null)
       {
         AECBElecMgdAecbElecPanelPropertiesDtor(impObj);
-        delete((void*) impObj, 112UL);
+        delete(impObj, 112UL);
       }
       GC.KeepAlive(this);
     }

@@ -42,12 +42,9 @@ namespace Autodesk.Aec.Building.Elec
     [return: MarshalAs(UnmanagedType.U1)]
     public unsafe bool ConstructSlotTable(AbstractPanel abstractPanel, CalculateAllCircuits allCircuits)
     {
-      AecbElecPanelSlotTable* impObj = GetImpObj();
-      AecbElecAbstractPanel* ImpObj = abstractPanel.GetImpObj();
-      AecbCalcAllCircuits* unmanagedPointer = allCircuits.GetImpObj();
-      byte flag = AECBElecMgdAecbElecPanelSlotTableConstructSlotTable(impObj, ImpObj, unmanagedPointer);
+      byte flag = AECBElecMgdAecbElecPanelSlotTableConstructSlotTable(GetImpObj(), abstractPanel.GetImpObj(), allCircuits.GetImpObj());
       GC.KeepAlive(this);
-      return flag > (byte) 0;
+      return flag > 0;
     }
 
     /// <summary>
@@ -72,10 +69,10 @@ namespace Autodesk.Aec.Building.Elec
     protected override unsafe void DeleteUnmanagedObject()
     {
       AecbElecPanelSlotTable* impObj = GetImpObj();
-      if ((IntPtr) impObj != IntPtr.Zero)
+      if (impObj != null)
       {
         AECBElecMgdAecbElecPanelSlotTableDtor(impObj);
-        delete((void*) impObj, 176UL);
+        delete(impObj, 176UL);
       }
       GC.KeepAlive(this);
     }

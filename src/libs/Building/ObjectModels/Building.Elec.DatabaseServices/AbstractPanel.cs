@@ -84,17 +84,9 @@ namespace Autodesk.Aec.Building.Elec
         {
             get
             {
-                int num;
-                if (global::Module1.IsExternalPanel(this.GetImpObj()))
-                {
-                    num = 1;
-                }
-                else
-                {
-                    num = 0;
-                }
+                var ret = global::Module1.IsExternalPanel(this.GetImpObj());
                 global::System.GC.KeepAlive(this);
-                return num != 0;
+                return ret;
             }
         }
 
@@ -106,17 +98,9 @@ namespace Autodesk.Aec.Building.Elec
         {
             get
             {
-                int num;
-                if (global::Module1.IsLocalUnassignPanel(this.GetImpObj()))
-                {
-                    num = 1;
-                }
-                else
-                {
-                    num = 0;
-                }
+                var ret = global::Module1.IsLocalUnassignPanel(this.GetImpObj());
                 global::System.GC.KeepAlive(this);
-                return num != 0;
+                return ret;
             }
         }
 
@@ -128,17 +112,9 @@ namespace Autodesk.Aec.Building.Elec
         {
             get
             {
-                int num;
-                if (global::Module1.IsExternalUnassignPanel(this.GetImpObj()))
-                {
-                    num = 1;
-                }
-                else
-                {
-                    num = 0;
-                }
+                var ret = global::Module1.IsExternalUnassignPanel(this.GetImpObj());
                 global::System.GC.KeepAlive(this);
-                return num != 0;
+                return ret;
             }
         }
 
@@ -150,17 +126,9 @@ namespace Autodesk.Aec.Building.Elec
         {
             get
             {
-                int num;
-                if (global::Module1.IsUnassignPanel(this.GetImpObj()))
-                {
-                    num = 1;
-                }
-                else
-                {
-                    num = 0;
-                }
+                var ret = global::Module1.IsUnassignPanel(this.GetImpObj());
                 global::System.GC.KeepAlive(this);
-                return num != 0;
+                return ret;
             }
         }
 
@@ -169,7 +137,7 @@ namespace Autodesk.Aec.Building.Elec
             var cpp = this.GetImpObj();
             if (cpp != null)
             {
-                global::Module1.DeleteAbstractPanel((global::AecbElecAbstractPanel*)cpp, 1u);
+                global::Module1.DeleteAbstractPanel(cpp, 1u);
             }
             global::System.GC.KeepAlive(this);
         }

@@ -122,7 +122,6 @@ namespace Autodesk.Aec.Building.Elec
         {
             get
             {
-                this.GetImpObj();
                 var ret = global::Module1.GetVoltageUndefined();
                 global::System.GC.KeepAlive(this);
                 return ret;
@@ -137,7 +136,6 @@ namespace Autodesk.Aec.Building.Elec
         {
             get
             {
-                this.GetImpObj();
                 var ret = global::Module1.GetVoltageByCircuit();
                 global::System.GC.KeepAlive(this);
                 return ret;
@@ -152,7 +150,6 @@ namespace Autodesk.Aec.Building.Elec
         {
             get
             {
-                this.GetImpObj();
                 var ret = global::Module1.GetNoOfPolesUndefined();
                 global::System.GC.KeepAlive(this);
                 return ret;
@@ -167,7 +164,6 @@ namespace Autodesk.Aec.Building.Elec
         {
             get
             {
-                this.GetImpObj();
                 var ret = global::Module1.GetNoOfPolesByCircuit();
                 global::System.GC.KeepAlive(this);
                 return ret;

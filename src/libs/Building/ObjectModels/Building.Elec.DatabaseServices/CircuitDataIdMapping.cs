@@ -27,18 +27,16 @@ namespace Autodesk.Aec.Building.Elec
 
         public unsafe void CloneDefinitions(Database source)
         {
-            AecbCircuitDataIdMapping* ptr = this.GetImpObj();
-            AcDbDatabase* ptr2;
+            AcDbDatabase* sourceDatabase;
             if (source != null)
             {
-                ptr2 = (AcDbDatabase*)((DisposableWrapper)source).UnmanagedObject.ToPointer();
+                sourceDatabase = (AcDbDatabase*)((DisposableWrapper)source).UnmanagedObject.ToPointer();
             }
             else
             {
-                ptr2 = null;
+                sourceDatabase = null;
             }
-            AcDbDatabase* ptr3 = ptr2;
-            Module1.CloneDefinitions((AecbCircuitDataIdMapping*)ptr, ptr3);
+            Module1.CloneDefinitions(this.GetImpObj(), sourceDatabase);
             global::System.GC.KeepAlive(this);
         }
 

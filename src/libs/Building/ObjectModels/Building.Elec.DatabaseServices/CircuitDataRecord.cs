@@ -29,19 +29,9 @@ namespace Autodesk.Aec.Building.Elec
 
         public unsafe bool CompareWithoutIndex(CircuitDataRecord record)
         {
-            global::AecbCircuitDataRecord* ptr = this.GetImpObj();
-            global::AecbCircuitDataRecord* ptr2 = record.GetImpObj();
-            int num;
-            if (global::Module1.CompareWithoutIndex((AecbCircuitDataRecord*)ptr, (AecbCircuitDataRecord*)ptr2))
-            {
-                num = 1;
-            }
-            else
-            {
-                num = 0;
-            }
+            var ret = global::Module1.CompareWithoutIndex(this.GetImpObj(), record.GetImpObj());
             global::System.GC.KeepAlive(this);
-            return num != 0;
+            return ret;
         }
 
         /// <summary>
@@ -52,9 +42,8 @@ namespace Autodesk.Aec.Building.Elec
         {
             set
             {
-                var pPanelwDataValueOwner = this.GetImpObj();
-                global::AecbCircuitDataValue* cpp = value.GetImpObj();
-                global::Module1.CopyCircuitDataValue((global::AecbCircuitDataValue*)pPanelwDataValueOwner, (global::AecbCircuitDataValue*)cpp);
+                var record = this.GetImpObj();
+                global::Module1.CopyCircuitDataValue((global::AecbCircuitDataValue*)record, value.GetImpObj());
                 global::System.GC.KeepAlive(this);
             }
         }
@@ -65,8 +54,7 @@ namespace Autodesk.Aec.Building.Elec
         ///<param name="circuitDataValue">The value of circuit data value to copy from.</param>
         public unsafe void CopyFrom(CircuitDataValue circuitDataValue)
         {
-            global::AecbCircuitDataValue* cpp = circuitDataValue.GetImpObj();
-            global::Module1.CopyCircuitDataRecordFrom(this.GetImpObj(), cpp);
+            global::Module1.CopyCircuitDataRecordFrom(this.GetImpObj(), circuitDataValue.GetImpObj());
             global::System.GC.KeepAlive(this);
         }
 

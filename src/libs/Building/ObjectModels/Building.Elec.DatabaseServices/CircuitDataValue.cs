@@ -62,9 +62,7 @@ namespace Autodesk.Aec.Building.Elec
             global::Autodesk.Aec.Building.Elec.Phase mappedPhase3,
             bool includePanelConnection)
         {
-            global::AecbCircuitDataValue* Pointer1 = this.GetImpObj();
-            global::AecbCircuitDataValue* Pointer2 = dataValue.GetImpObj();
-            global::Module1.AddDataValue((global::AecbCircuitDataValue*)Pointer1, (global::AecbCircuitDataValue*)Pointer2, (global::AecbElecPanelSlotTable.ElecPhase)mappedPhase1, (global::AecbElecPanelSlotTable.ElecPhase)mappedPhase2, (global::AecbElecPanelSlotTable.ElecPhase)mappedPhase3, includePanelConnection);
+            global::Module1.AddDataValue(this.GetImpObj(), dataValue.GetImpObj(), (global::AecbElecPanelSlotTable.ElecPhase)mappedPhase1, (global::AecbElecPanelSlotTable.ElecPhase)mappedPhase2, (global::AecbElecPanelSlotTable.ElecPhase)mappedPhase3, includePanelConnection);
             global::System.GC.KeepAlive(this);
         }
 
@@ -73,9 +71,7 @@ namespace Autodesk.Aec.Building.Elec
             global::Autodesk.Aec.Building.Elec.Phase mappedPhase2, 
             global::Autodesk.Aec.Building.Elec.Phase mappedPhase3)
         {
-            global::AecbCircuitDataValue* Pointer1 = this.GetImpObj();
-            global::AecbCircuitDataValue* Pointer2 = dataValue.GetImpObj();
-            global::Module1.AddDataValue((global::AecbCircuitDataValue*)Pointer1, (global::AecbCircuitDataValue*)Pointer2, (global::AecbElecPanelSlotTable.ElecPhase)mappedPhase1, (global::AecbElecPanelSlotTable.ElecPhase)mappedPhase2, (global::AecbElecPanelSlotTable.ElecPhase)mappedPhase3, true);
+            global::Module1.AddDataValue(this.GetImpObj(), dataValue.GetImpObj(), (global::AecbElecPanelSlotTable.ElecPhase)mappedPhase1, (global::AecbElecPanelSlotTable.ElecPhase)mappedPhase2, (global::AecbElecPanelSlotTable.ElecPhase)mappedPhase3, true);
             global::System.GC.KeepAlive(this);
         }
 
@@ -85,9 +81,7 @@ namespace Autodesk.Aec.Building.Elec
         /// <param name="abstractPanel">The abstract panel.</param>
         public unsafe void RemoveAbstractPanel(AbstractPanel abstractPanel)
         {
-            global::AecbCircuitDataValue* cpp = this.GetImpObj();
-            global::AecbElecAbstractPanel* panelPtr = abstractPanel.GetImpObj();
-            global::Module1.RemoveAbstractPanel(cpp, panelPtr);
+            global::Module1.RemoveAbstractPanel(this.GetImpObj(), abstractPanel.GetImpObj());
             global::System.GC.KeepAlive(this);
         }
 
@@ -116,7 +110,6 @@ namespace Autodesk.Aec.Building.Elec
         /// <param name="missingLoadCategory">The missing load category.</param>
         public unsafe void TranslateLoadCategoryId(CircuitDataIdMapping idMapping, ObjectIdCollection missingLoadCategory)
         {
-            global::AecbCircuitDataValue* cpp = this.GetImpObj();
             global::NativeObjectIdCollection* missingIds;
             if (missingLoadCategory != null)
             {
@@ -126,8 +119,7 @@ namespace Autodesk.Aec.Building.Elec
             {
                 missingIds = null;
             }
-            global::AecbCircuitDataIdMapping* cpp2 = idMapping.GetImpObj();
-            global::Module1.TranslateLoadCategoryId(cpp, cpp2, missingIds);
+            global::Module1.TranslateLoadCategoryId(this.GetImpObj(), idMapping.GetImpObj(), missingIds);
             global::System.GC.KeepAlive(this);
         }
     }

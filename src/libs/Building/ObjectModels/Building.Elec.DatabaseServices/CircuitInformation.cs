@@ -21,10 +21,8 @@ namespace Autodesk.Aec.Building.Elec.DatabaseServices
 
         internal unsafe CircuitInformation(global::AecRmCString* panelName, global::AecRmCString* projectDatabase, Handle handle)
         {
-            global::ComponentKey* nativeString = (global::ComponentKey*)panelName;
-            PanelName = new string(global::Module1.GetStringBuffer(nativeString));
-            nativeString = (global::ComponentKey*)projectDatabase;
-            ProjectDatabase = new string(global::Module1.GetStringBuffer(nativeString));
+            PanelName = new string(global::Module1.GetStringBuffer((global::ComponentKey*)panelName));
+            ProjectDatabase = new string(global::Module1.GetStringBuffer((global::ComponentKey*)projectDatabase));
             Handle = handle;
         }
     }

@@ -94,7 +94,7 @@ namespace Autodesk.Aec.Building.Elec
             var cpp = this.GetImpObj();
             if (cpp != null)
             {
-                global::Module1.DestroyCircuitProperty((global::AecbCircuitProperty*)cpp);
+                global::Module1.DestroyCircuitProperty(cpp);
                 global::Module1.delete((void*)cpp, 40uL);
             }
             global::System.GC.KeepAlive(this);

@@ -73,7 +73,7 @@ namespace Autodesk.Aec.Building.Elec
             var cpp = this.GetImpObj();
             if (cpp != null)
             {
-                global::Module1.DestroyDemandLoadRawData((global::AecbElecDemandLoadRawData*)cpp);
+                global::Module1.DestroyDemandLoadRawData(cpp);
                 global::Module1.delete((void*)cpp, 160uL);
             }
             global::System.GC.KeepAlive(this);
