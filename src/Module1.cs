@@ -458,7 +458,7 @@ unsafe partial class Module1
     [System.Security.SecuritySafeCritical]
     internal static unsafe int KeepAliveCookie(void* cookie)
     {
-        GC.KeepAlive((Int32)2147483647);
+        GC.KeepAlive(int.MaxValue);
         return 0;
     }
 

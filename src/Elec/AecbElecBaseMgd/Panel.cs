@@ -27,8 +27,8 @@ public class Panel : MultiViewPartBase
     public unsafe void ConvertFrom(MultiViewPartBase mvPartBase)
     {
         var pImpObj = GetImpObj();
-        var mvPartBase2 = (mvPartBase == null) ? null : ((AecbDbMvPartBase*)((DisposableWrapper)mvPartBase).UnmanagedObject.ToPointer());
-        var error = Module1.ConvertPanelFrom(pImpObj, mvPartBase2);
+        var basePart = (mvPartBase == null) ? null : ((AecbDbMvPartBase*)((DisposableWrapper)mvPartBase).UnmanagedObject.ToPointer());
+        var error = Module1.ConvertPanelFrom(pImpObj, basePart);
         Interop.Check(error);
         GC.KeepAlive(this);
     }

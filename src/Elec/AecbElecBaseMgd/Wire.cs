@@ -36,8 +36,8 @@ public class Wire : MultiSegment
     public unsafe void ConvertFrom(MultiSegment multiSegment)
     {
         var pImpObj = GetImpObj();
-        var multiSegment2 = (multiSegment == null) ? null : ((AecbDbMultiSegment*)((DisposableWrapper)multiSegment).UnmanagedObject.ToPointer());
-        var error = Module1.ConvertWireFrom(pImpObj, multiSegment2);
+        var basePart = (multiSegment == null) ? null : ((AecbDbMultiSegment*)((DisposableWrapper)multiSegment).UnmanagedObject.ToPointer());
+        var error = Module1.ConvertWireFrom(pImpObj, basePart);
         Interop.Check(error);
         GC.KeepAlive(this);
     }
@@ -100,9 +100,9 @@ public sealed class WireAnnotationTickCollection : IList
 {
     private Wire m_pWire;
 
-    internal WireAnnotationTickCollection(Wire pDefinition)
+    internal WireAnnotationTickCollection(Wire wire)
     {
-        m_pWire = pDefinition;
+        m_pWire = wire;
     }
 
     void ICollection.CopyTo(Array array, int index)
