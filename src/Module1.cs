@@ -366,8 +366,8 @@ unsafe partial class Module1
     [DebuggerStepThrough]
     internal static unsafe void FreeGcHandle(RawCookie* t)
     {
-        nint handleValue = (IntPtr)((long) *(long*)t);
-        @GCHandle handle = (@GCHandle)handleValue;
+        nint handleValue = (IntPtr)(*(long*)t);
+        GCHandle handle = (GCHandle)handleValue;
         handle.Free();
         *(long*)t = default(long);
     }
@@ -380,8 +380,8 @@ unsafe partial class Module1
     [System.Security.SecurityCritical]
     internal static unsafe void FreeGcHandleDirect(RawHandle* t)
     {
-        nint handleValue = (IntPtr)((long) *(long*)t);
-        @GCHandle handle = (@GCHandle)handleValue;
+        nint handleValue = (IntPtr)(*(long*)t);
+        GCHandle handle = (GCHandle)handleValue;
         handle.Free();
         *(long*)t = default(long);
     }
@@ -644,8 +644,8 @@ unsafe partial class Module1
     [System.Security.SecuritySafeCritical]
     internal static unsafe string GetModuleErrorMessage(RawToken* t)
     {
-        nint handleValue = (IntPtr)((long) *(long*)t);
-        @GCHandle handle = (@GCHandle)handleValue;
+        nint handleValue = (IntPtr)(*(long*)t);
+        GCHandle handle = (GCHandle)handleValue;
         return (string)handle.Target;
     }
 
@@ -654,8 +654,8 @@ unsafe partial class Module1
     [DebuggerStepThrough]
     internal static unsafe RawToken* SetModuleErrorMessage(RawToken* token, string message)
     {
-        nint handleValue = (IntPtr)((long) *(long*)token);
-        @GCHandle handle = (@GCHandle)handleValue;
+        nint handleValue = (IntPtr)(*(long*)token);
+        GCHandle handle = (GCHandle)handleValue;
         handle.Target = message;
         return token;
     }
@@ -665,8 +665,8 @@ unsafe partial class Module1
     [System.Security.SecurityCritical]
     internal static unsafe void FreeModuleGcHandle(RawToken* t)
     {
-        nint handleValue = (IntPtr)((long) *(long*)t);
-        @GCHandle handle = (@GCHandle)handleValue;
+        nint handleValue = (IntPtr)(*(long*)t);
+        GCHandle handle = (GCHandle)handleValue;
         handle.Free();
         *(long*)t = default(long);
     }
@@ -675,7 +675,7 @@ unsafe partial class Module1
     [System.Diagnostics.DebuggerStepThrough]
     internal static unsafe RawToken* AllocModuleGcHandle(RawToken *t)
     {
-        nint handleValue = (IntPtr)@GCHandle.Alloc(default(Exception));
+        nint handleValue = (IntPtr)GCHandle.Alloc(default(Exception));
         *(long*)t = *(long*)&handleValue;
         return t;
     }
@@ -686,8 +686,8 @@ unsafe partial class Module1
     {
         if (lockHandle != null)
         {
-            nint t = (IntPtr)((long) lockHandle);
-            return @GCHandle.FromIntPtr(t);
+            nint t = (IntPtr)lockHandle;
+            return GCHandle.FromIntPtr(t);
         }
         else
             return default(ValueType);
