@@ -93,7 +93,7 @@ namespace Autodesk.Aec.Building.Elec.DatabaseServices
 			}
 		}
 		[Category("Annotation")]
-		[UnitType(UnitType.Unitless)]
+		[UnitType(UnitType.Distance)]
 		public unsafe double NeutralTickSize
 		{
 			get
